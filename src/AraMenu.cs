@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class AraMenu : MonoBehaviour 
+{
+	public void Start () 
+	{
+	
+	}
+	
+	public void Update () 
+	{
+	
+	}
+}

@@ -1,0 +1,78 @@
+/*
+ * Works as a language toggle. Each frame it shows tr or eng to match DilHerZaman.Dil, and a tap
+ * switches the language and saves the choice under Dilim.
+ */
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class DilKisma : MonoBehaviour
+{
+	public Transform eng;
+
+	public Transform tr;
+
+	public bool Tr;
+
+	public bool Eng;
+
+	private bool Degistir;
+
+	public void Start()
+	{
+		Lele();
+	}
+
+	public void Lele()
+	{
+		DilHerZaman.Dil = PlayerPrefs.GetInt("Dilim");
+	}
+
+	public void Update()
+	{
+		print(RuntimeServices.op_Addition("Dil2 : ", (object)DilHerZaman.Dil));
+		if (DilHerZaman.Dil == 1)
+		{
+			((global::UnityEngine.Component)tr).active = true;
+			((global::UnityEngine.Component)eng).active = false;
+		}
+		if (DilHerZaman.Dil == 0)
+		{
+			((global::UnityEngine.Component)eng).active = true;
+			((global::UnityEngine.Component)tr).active = false;
+		}
+		return;
+	}
+
+	public void OnMouseDown()
+	{
+		bool flag = true;
+		// A tap flagged Eng sets Dil to 1, which the Update branch pairs with showing tr and
+		// hiding eng; a tap flagged Tr does the reverse.
+		if (Eng == flag)
+		{
+			DilHerZaman.Dil = 1;
+			((global::UnityEngine.Component)tr).active = true;
+			((global::UnityEngine.Component)eng).active = false;
+			PlayerPrefs.SetInt("Dilim", DilHerZaman.Dil);
+		}
+		if (Tr == flag)
+		{
+			DilHerZaman.Dil = 0;
+			((global::UnityEngine.Component)eng).active = true;
+			((global::UnityEngine.Component)tr).active = false;
+			PlayerPrefs.SetInt("Dilim", DilHerZaman.Dil);
+		}
+		return;
+	}
+
+	public void Degisme()
+	{
+		Degistir = false;
+	}
+
+	public void Main()
+	{
+	}
+}

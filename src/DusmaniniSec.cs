@@ -1,0 +1,74 @@
+using UnityEngine;
+
+public class DusmaniniSec : MonoBehaviour {
+
+
+	private Transform Dusman;
+	private bool Yuru = true;
+	private bool DusmanBul;
+	private float Mesafe;
+	private int DSayisi;
+	private bool NavEt = true;
+	private bool Saldir;
+	
+	public virtual void Start () {
+	    DusmanBul = true;
+		Dusman = GameObject.Find("Dusman").transform;
+		Dusman.gameObject.name = "Doldu";
+	}
+	
+	public virtual void Update () {
+
+	bool eg = true;
+
+
+	if (DusmanBul == eg)
+		Dusmann();
+
+	if(NavEt == eg)
+	{
+		NavMeshAgent comp = GetComponent<NavMeshAgent>();
+		comp.destination = Dusman.position;
+	}
+
+	if (NavEt == false)
+		gameObject.GetComponent<NavMeshAgent>().enabled = false;
+
+	}
+
+	public virtual void Dusmann()
+	{
+
+		bool eg = true;
+
+		Mesafe = Vector3.Distance (transform.position, Dusman.transform.position);
+
+		if (Mesafe < 10)
+			Saldir = true;
+
+
+		if (Mesafe < 2)
+			{
+				Yuru = false;
+				DusmanBul = false;
+			}
+
+		if (Yuru == false)
+			{
+				NavEt = false;
+				transform.animation.Play("Ksaldiri");
+			}
+		
+		if (Yuru == eg)
+			{
+				NavEt = true;
+				transform.animation.Play("Yurunme");
+				transform.LookAt(Dusman);
+				Quaternion donus = transform.rotation;
+				donus.y = transform.rotation.y + 0.8f;
+				transform.rotation = donus;
+				NavEt = true;
+			}
+
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ElmaSay : MonoBehaviour
+{
+    [NonSerialized]
+    public static int ElmaSayisi;
+
+    [NonSerialized]
+    public static bool GecildiElma;
+
+    [NonSerialized]
+    public static bool Say = true;
+
+    private object Yazi;
+
+    public float Saniye;
+    
+    private Transform GecMenu;
+
+    private Transform kaybetMenu;
+
+    public virtual void Start()
+    {
+        GecildiElma = false;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        GecMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(0);
+        kaybetMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1);
+        if (Say == flag)
+        {
+            Saniye -= 1 * Time.deltaTime;
+        }
+        this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        ElmaSayisi = UnityScript.Lang.Extensions.get_length(GameObject.FindGameObjectsWithTag("Elma"));
+        LevelZorlugu.GMemi = ElmaSayisi + 1;
+        if (!(this.Saniye >= 0))
+        {
+            kaybetMenu.active = true;
+        }
+        if (ElmaSayisi < 1)
+        {
+            GecMenu.active = true;
+        }
+        if (GecildiElma == flag)
+        {
+            kaybetMenu.active = true;
+        }
+        if (!GecildiElma)
+        {
+            kaybetMenu.active = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

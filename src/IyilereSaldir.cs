@@ -1,0 +1,80 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class IyilereSaldir : MonoBehaviour
+{
+    private Transform Dusman;
+
+    private bool Yuru = true;
+
+    private bool DusmanBul;
+
+    private float Mesafe;
+
+    private int DSayisi;
+
+    private bool NavEt = true;
+
+    private bool Saldir;
+
+    public virtual void Start()
+    {
+        DusmanBul = true;
+        Dusman = GameObject.Find("Asker1").transform;
+        ((Component) Dusman).gameObject.name = "IDoldu";
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        if (DusmanBul == flag)
+        {
+            Dusmann();
+        }
+        if (NavEt == flag)
+        {
+            NavMeshAgent navMeshAgent = ((Component) this).GetComponent<NavMeshAgent>();
+            navMeshAgent.destination = Dusman.position;
+        }
+        if (!NavEt)
+        {
+            ((Behaviour) ((Component) this).gameObject.GetComponent<NavMeshAgent>()).enabled = false;
+        }
+    }
+
+    public virtual void Dusmann()
+    {
+        bool flag = true;
+        Mesafe = Vector3.Distance(((Component) this).transform.position, ((Component) Dusman).transform.position);
+        if (!(Mesafe >= 10))
+        {
+            Saldir = true;
+        }
+        if (!(Mesafe >= 2))
+        {
+            Yuru = false;
+            DusmanBul = false;
+        }
+        if (!Yuru)
+        {
+            NavEt = false;
+            ((Component) ((Component) this).transform).animation.Play("Ksaldiri");
+        }
+        if (Yuru == flag)
+        {
+            NavEt = true;
+            ((Component) ((Component) this).transform).animation.Play("Yurunme");
+            ((Component) this).transform.LookAt(Dusman);
+            float num = ((Component) this).transform.rotation.y + 11;
+            Quaternion rotation = ((Component) this).transform.rotation;
+            rotation.y = num;
+            ((Component) this).transform.rotation = rotation;
+            NavEt = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,84 @@
+/*
+ * Shows the rObje1 panel for a moment whenever another script sets the static RGetir flag. Update
+ * sees RGetir, Reklam draws a value and Lelek sets Lele, and the Lelele coroutine then turns
+ * rObje1 on, waits a tiny delay and turns it off again.
+ */
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class OylesineAD : MonoBehaviour
+{
+	public int Deger;
+
+	private int Deger2;
+
+	[NonSerialized]
+	public static bool RGetir;
+
+	[NonSerialized]
+	public static bool DReklam;
+
+	private float BastakiSaniye;
+
+	public Transform rObje1;
+
+	private bool Lele;
+
+	static OylesineAD()
+	{
+	}
+
+	public void Update()
+	{
+		bool flag = true;
+		if (RGetir == flag)
+		{
+			Reklam();
+		}
+		if (Lele == flag)
+		{
+			((global::UnityEngine.MonoBehaviour)this).StartCoroutine(Lelele());
+		}
+		return;
+	}
+
+	public void Reklam()
+	{
+		// Integer Random.Range leaves out its upper bound, so Deger is 1, 2 or 3.
+		Deger = UnityEngine.Random.Range(1, 4);
+		Lelek();
+		print((object)Deger);
+		RGetir = false;
+		return;
+	}
+
+	public void Lelek()
+	{
+		if (Deger == 2 || Deger == 1 || Deger == 3 || Deger == 4)
+		{
+			Lele = true;
+			RGetir = false;
+		}
+		return;
+	}
+
+	public IEnumerator Lelele()
+	{
+		((global::UnityEngine.Component)rObje1).active = true;
+		yield return new WaitForSeconds(1E-08f);
+		Lelel();
+		Lele = false;
+	}
+
+	public void Lelel()
+	{
+		((global::UnityEngine.Component)rObje1).active = false;
+		return;
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,132 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class SayilariSec : MonoBehaviour
+{
+    public bool Kolay;
+
+    public bool Orta;
+
+    public bool Zor;
+
+    [NonSerialized]
+    public static int SolDeger;
+
+    [NonSerialized]
+    public static int SolDeger2;
+
+    [NonSerialized]
+    public static int SagDeger;
+
+    [NonSerialized]
+    public static int SagDeger2;
+
+    [NonSerialized]
+    public static object SayiDegistir;
+    
+    public TextMesh SolYazi;
+
+    public TextMesh SolYazi2;
+
+    public TextMesh SagYazi;
+
+    public TextMesh SagYazi2;
+
+    [NonSerialized]
+    public static int Toplam;
+
+    [NonSerialized]
+    public static int Toplam2;
+
+    public virtual void Start()
+    {
+        SayiDegistir = true;
+    }
+
+    public virtual void OnGUI()
+    {
+    }
+
+    public virtual void Update()
+    {
+        if (Menu.SeviyeDeger == 1)
+        {
+            Kolay = true;
+            Orta = false;
+            Zor = false;
+        }
+        if (Menu.SeviyeDeger == 2)
+        {
+            Kolay = false;
+            Orta = true;
+            Zor = false;
+        }
+        if (Menu.SeviyeDeger == 3)
+        {
+            Kolay = false;
+            Orta = false;
+            Zor = true;
+        }
+        Toplam = SagDeger + SagDeger2;
+        Toplam2 = SolDeger + SolDeger2;
+        if (RuntimeServices.EqualityOperator(SayiDegistir, true))
+        {
+            SayiSec();
+        }
+        ((TextMesh) ((Component) SolYazi).GetComponent(typeof (TextMesh))).text =
+            RuntimeServices.op_Addition(string.Empty, SolDeger);
+        ((TextMesh) ((Component) SolYazi2).GetComponent(typeof (TextMesh))).text =
+            RuntimeServices.op_Addition(string.Empty, SolDeger2);
+        ((TextMesh) ((Component) SagYazi).GetComponent(typeof (TextMesh))).text =
+            RuntimeServices.op_Addition(string.Empty, SagDeger);
+        ((TextMesh) ((Component) SagYazi2).GetComponent(typeof (TextMesh))).text =
+            RuntimeServices.op_Addition(string.Empty, SagDeger2);
+    }
+
+    public virtual void SayiSec()
+    {
+        bool flag = true;
+        if (Kolay == flag)
+        {
+            SolDeger = UnityEngine.Random.RandomRange(0, 101);
+            SagDeger = UnityEngine.Random.RandomRange(0, 101);
+            if (SolDeger == SagDeger)
+            {
+                SolDeger = UnityEngine.Random.RandomRange(0, 101);
+            }
+            SayiDegistir = false;
+        }
+        if (Orta == flag)
+        {
+            SolDeger = UnityEngine.Random.RandomRange(0, 101);
+            SagDeger = UnityEngine.Random.RandomRange(0, 50);
+            SagDeger2 = UnityEngine.Random.RandomRange(0, 50);
+            ((Component) SagYazi2).active = true;
+            if (SolDeger == Toplam)
+            {
+                SolDeger = UnityEngine.Random.RandomRange(0, 101);
+            }
+            SayiDegistir = false;
+        }
+        if (Zor == flag)
+        {
+            SolDeger = UnityEngine.Random.RandomRange(0, 101);
+            SolDeger2 = UnityEngine.Random.RandomRange(0, 70);
+            SagDeger = UnityEngine.Random.RandomRange(0, 101);
+            SagDeger2 = UnityEngine.Random.RandomRange(0, 70);
+            ((Component) SagYazi2).active = true;
+            ((Component) SolYazi2).active = true;
+            if (Toplam2 == Toplam)
+            {
+                Toplam2 = UnityEngine.Random.RandomRange(0, 101);
+            }
+            SayiDegistir = false;
+        }
+    }
+    
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,96 @@
+/*
+ * Shows and pays out the daily reward for the day counted by DailyREW. Start copies that day into
+ * D and labels it in the current language, and Update keeps the reward text at DayReward[D - 1].
+ * Tapping a MySelect button adds that amount to ParaVeTicket.UGM, adds one ticket, sets
+ * DailyREW.RIHakki to 2, saves everything and closes the menu. An Order button only records
+ * OrderReward. DD counts releases and wraps to 0 once it reaches the length of DayReward.
+ */
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class SelectREW : MonoBehaviour
+{
+	public bool MySelect;
+
+	public int[] DayReward;
+
+	public bool Order;
+
+	public int OrderReward;
+
+	private int D;
+
+	[NonSerialized]
+	public static int Reward;
+
+	public TextMesh RewardText;
+
+	public TextMesh DayYazi;
+
+	public Transform DailyRewardMenu;
+
+	private int DD;
+
+	public void Start()
+	{
+		DD = PlayerPrefs.GetInt("DDD");
+		D = DailyREW.Day;
+		if (DilHerZaman.Dil == 0)
+		{
+			((TextMesh)((global::UnityEngine.Component)DayYazi).GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.op_Addition("Day : ", (object)D);
+		}
+		if (DilHerZaman.Dil == 1)
+		{
+			((TextMesh)((global::UnityEngine.Component)DayYazi).GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.op_Addition("Gun : ", (object)D);
+		}
+		return;
+	}
+
+	public void Update()
+	{
+		bool flag = true;
+		DilHerZaman.Dil = PlayerPrefs.GetInt("Dilim");
+		int odulSayisi = DayReward.Length;
+		if (MySelect == flag && DD == odulSayisi)
+		{
+			DD = 0;
+			PlayerPrefs.SetInt("DDD", DD);
+		}
+		((TextMesh)((global::UnityEngine.Component)RewardText).GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.op_Addition(string.Empty, (object)DayReward[D - 1]);
+		return;
+	}
+
+	public void OnMouseDown()
+	{
+		bool flag = true;
+		if (MySelect == flag)
+		{
+			Reward = DayReward[D - 1];
+			ParaVeTicket.UGM += Reward;
+			PlayerPrefs.SetInt("ugm", ParaVeTicket.UGM);
+			ParaVeTicket.Ticket++;
+			PlayerPrefs.SetInt("ticket", ParaVeTicket.Ticket);
+			DailyREW.RIHakki = 2;
+			PlayerPrefs.SetInt("RIH", DailyREW.RIHakki);
+			((global::UnityEngine.Component)DailyRewardMenu).active = false;
+		}
+		if (Order == flag)
+		{
+			Reward = OrderReward;
+			((global::UnityEngine.Component)DailyRewardMenu).active = false;
+		}
+		return;
+	}
+
+	public void OnMouseUp()
+	{
+		DD++;
+		PlayerPrefs.SetInt("DDD", DD);
+	}
+
+	public void Main()
+	{
+	}
+}

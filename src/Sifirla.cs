@@ -1,0 +1,37 @@
+using UnityEngine;
+using System.Collections;
+
+public class Sifirla : MonoBehaviour {
+	public static bool dl;
+	// Use this for initialization
+	void Start () {
+	
+	
+	
+	}
+	IEnumerator Lee(){
+		
+		
+		yield return new WaitForSeconds(0.1f);
+		OnayliYokol.Yokol=false;
+	}
+	IEnumerator Sifir () {
+		OnayliYokol.Yokol=true;
+		
+		((TickYerlestir)transform.GetComponent(typeof(TickYerlestir))).enabled=true;
+		((TickYerlestir)transform.GetComponent(typeof(TickYerlestir))).Cevir=false;
+		Ates.Mermi=2;
+		
+		yield return new WaitForSeconds(0.5f);
+		dl=false;
+	}
+	// Update is called once per frame
+	void Update () {
+		bool evet=true;
+		if(dl==evet)
+		StartCoroutine(Sifir());
+		
+		if(dl==false)
+		StartCoroutine(Lee());
+	}
+}

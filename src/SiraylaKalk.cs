@@ -1,0 +1,167 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class SiraylaKalk : MonoBehaviour
+{
+    public Transform Hedef1;
+
+    public Transform Hedef2;
+
+    public Transform Hedef3;
+
+    public Transform Hedef4;
+
+    public Transform Hedef5;
+
+    private int Deger;
+
+    private Transform GecMenu;
+
+    private Transform KaybetMenu;
+
+    private GameObject PlayEr;
+
+    public AudioClip Warn;
+    
+    [NonSerialized]
+    public static bool Say = true;
+    
+    [NonSerialized]
+    public static bool Say2 = true;
+
+    public float Saniye;
+
+    private object Yazi;
+
+    [NonSerialized]
+    public static int Skor;
+
+    [NonSerialized]
+    public static int Vur;
+
+    private int Level;
+
+    public int MaxLevel;
+
+    public virtual void Start()
+    {
+        Vur = 0;
+    }
+
+    public virtual void SesCikar()
+    {
+        PlayEr.audio.PlayOneShot(Warn);
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        LevelZorlugu.GMemi = MaxLevel - Vur;
+        PlayEr = GameObject.Find("First Person Controller");
+        GecMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(0);
+        KaybetMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1);
+        if (Say == flag && Say2 == flag)
+        {
+            Saniye -= 1 * Time.deltaTime;
+        }
+        print(RuntimeServices.op_Addition("Level : ", Level));
+        this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        if (!(this.Saniye >= 5))
+        {
+            this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).renderer.material.color = Color.red;
+            SesCikar();
+        }
+        if (Level == 0 && Vur == 0 | Vur == 6 | Vur == 12 | Vur == 18)
+        {
+            Level1();
+        }
+        if (Level == 1 && Vur == 1 | Vur == 7 | Vur == 13 | Vur == 19)
+        {
+            Level2();
+        }
+        if (Level == 2 && Vur == 2 | Vur == 8 | Vur == 14 | Vur == 20)
+        {
+            Level3();
+        }
+        if (Level == 3 && Vur == 3 | Vur == 9 | Vur == 15 | Vur == 21)
+        {
+            Level4();
+        }
+        if (Level == 4 && Vur == 4 | Vur == 10 | Vur == 16 | Vur == 22)
+        {
+            Level5();
+        }
+        if (Level == 5 && Vur == 5 | Vur == 11 | Vur == 17 | Vur == 23)
+        {
+            Level6();
+        }
+        if (Vur == MaxLevel)
+        {
+            Time.timeScale = 0;
+            GecMenu.active = true;
+        }
+        if (!(this.Saniye >= 0))
+        {
+            Time.timeScale = 0;
+            KaybetMenu.active = true;
+        }
+    }
+
+    public virtual void Level1()
+    {
+        ((Component) Hedef1).animation.Play("TahtaKalk");
+        if (Vur == 6 | Vur == 12 | Vur == 18)
+        {
+            ((Component) Hedef5).animation.Play("Tahtain");
+        }
+        Level++;
+    }
+
+    public virtual void Level2()
+    {
+        if (!(Vur == 6) | !(Vur == 12) | !(Vur == 18))
+        {
+            ((Component) Hedef1).animation.Play("Tahtain");
+        }
+        ((Component) Hedef2).animation.Play("TahtaKalk");
+        if (Vur == 6 | Vur == 12 | Vur == 18)
+        {
+            ((Component) Hedef5).animation.Play("Tahtain");
+        }
+        Level++;
+    }
+
+    public virtual void Level3()
+    {
+        ((Component) Hedef2).animation.Play("Tahtain");
+        ((Component) Hedef3).animation.Play("TahtaKalk");
+        Level++;
+    }
+
+    public virtual void Level4()
+    {
+        ((Component) Hedef3).animation.Play("Tahtain");
+        ((Component) Hedef4).animation.Play("TahtaKalk");
+        Level++;
+    }
+
+    public virtual void Level5()
+    {
+        ((Component) Hedef4).animation.Play("Tahtain");
+        ((Component) Hedef2).animation.Play("TahtaKalk");
+        Level++;
+    }
+
+    public virtual void Level6()
+    {
+        ((Component) Hedef2).animation.Play("Tahtain");
+        ((Component) Hedef5).animation.Play("TahtaKalk");
+        Level = 0;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

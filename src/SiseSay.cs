@@ -1,0 +1,52 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class SiseSay : MonoBehaviour
+{
+    [NonSerialized]
+    public static int SiseSayisi;
+
+    [NonSerialized]
+    public static bool GecildiSise;
+
+    [NonSerialized]
+    public static bool Say = true;
+
+    private object Yazi;
+
+    public float Saniye;
+    
+    private Transform GecMenu;
+
+    private Transform kaybetMenu;
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        GecMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(0);
+        kaybetMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1);
+        if (Say == flag)
+        {
+            Saniye -= 1 * Time.deltaTime;
+        }
+        this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        SiseSayisi = Extensions.get_length(GameObject.FindGameObjectsWithTag("Sise"));
+        LevelZorlugu.GMemi = SiseSayisi + 1;
+        LevelZorlugu.KSayi = SiseSayisi;
+        if (!(this.Saniye >= 0))
+        {
+            kaybetMenu.active = true;
+        }
+        if (SiseSayisi < 1)
+        {
+            GecMenu.active = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,130 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+[System.Serializable]
+public class WatchAds : MonoBehaviour
+{
+    public bool Tick = false;
+    public bool UGPP = false;
+    public bool Bull = false;
+    public bool Bull2 = false;
+
+    public Transform Oylesin;
+    public Transform Messag;
+    public Transform Mesaj;
+    public static int ADeger;
+    public void OnMouseDown()
+    {
+        bool x = true;
+        if (DailyREW.RIHakki>0)
+        {
+            if (Tick == x)
+            {
+                Oylesin.active = true;
+                OylesineAD.RGetir = true;
+                StartCoroutine(TickVer());
+            }
+            if (UGPP == x)
+            {
+                Oylesin.active = true;
+                OylesineAD.RGetir = true;
+                StartCoroutine(UGPVer());
+            }
+            if (Bull == x)
+            {
+                Oylesin.active = true;
+                OylesineAD.RGetir = true;
+                StartCoroutine(BullVer());
+            }
+            DailyREW.RIHakki--;
+        }
+
+        if (Bull2 == x)
+        {
+            if (ParaVeTicket.UGM >= 500)
+                BullVer2();
+            if (ParaVeTicket.UGM < 500)
+            {
+                if (DilHerZaman.Dil == 0)
+                    Mesaj.GetComponent<TextMesh>().text = "You not enough 'UGP'.";
+                if (DilHerZaman.Dil == 1)
+                    Mesaj.GetComponent<TextMesh>().text = "'UGP' Yetersiz.";
+                StartCoroutine(MesajGoster());
+            }
+
+        }
+
+        if (DailyREW.RIHakki == 0)
+        {
+            if (DilHerZaman.Dil == 0)
+                Mesaj.GetComponent<TextMesh>().text = "You can watch up to 2 ads per day.";
+            if (DilHerZaman.Dil == 1)
+                Mesaj.GetComponent<TextMesh>().text = "Gunde en fazla 2 reklam izleyebilirsin.";
+            StartCoroutine(MesajGoster());
+        }
+    }
+    public IEnumerator MesajGoster()
+    {
+        Messag.active = true;
+        yield return new WaitForSeconds(2);
+        Messag.active = false;
+    }
+
+    public void Update()
+    {
+        DilHerZaman.Dil = PlayerPrefs.GetInt("Dilim");
+        DailyREW.RIHakki = PlayerPrefs.GetInt("RIH");
+        ParaVeTicket.UGM = PlayerPrefs.GetInt("ugm");
+        Mesaj = Messag.GetChild(0).GetChild(0);
+    }
+
+    public System.Collections.IEnumerator TickVer()
+    {
+        yield return new WaitForSeconds(5);
+        if (DilHerZaman.Dil == 0)
+            Mesaj.GetComponent<TextMesh>().text = "You have +1 'Ticket'";
+        if (DilHerZaman.Dil == 1)
+            Mesaj.GetComponent<TextMesh>().text = "+1 'Ticket' Kazandin";
+        StartCoroutine(MesajGoster());
+        ParaVeTicket.Ticket += 1;
+        PlayerPrefs.SetInt("ticket", ParaVeTicket.Ticket);
+        gameObject.active = false;
+    }
+    public System.Collections.IEnumerator UGPVer()
+    {
+        yield return new WaitForSeconds(5);
+        if (DilHerZaman.Dil == 0)
+            Mesaj.GetComponent<TextMesh>().text = "You have +100 'UGP'";
+        if (DilHerZaman.Dil == 1)
+            Mesaj.GetComponent<TextMesh>().text = "+100 'UGP' Kazandin";
+        StartCoroutine(MesajGoster());
+        ParaVeTicket.UGM += 100;
+        PlayerPrefs.SetInt("ugm", ParaVeTicket.UGM);
+        gameObject.active = false;
+    }
+    public System.Collections.IEnumerator BullVer()
+    {
+        yield return new WaitForSeconds(5);
+        if (DilHerZaman.Dil == 0)
+            Mesaj.GetComponent<TextMesh>().text = "You have +1 Bullet";
+        if (DilHerZaman.Dil == 1)
+            Mesaj.GetComponent<TextMesh>().text = "+1 Mermi Kazandin";
+        StartCoroutine(MesajGoster());
+        Ates.Mermi++;
+        PlayerPrefs.SetInt("mermi", Ates.Mermi);
+        gameObject.active = false;
+    }
+    public void BullVer2()
+    {
+        if (DilHerZaman.Dil == 0)
+            Mesaj.GetComponent<TextMesh>().text = "You have +1 Bullet";
+        if (DilHerZaman.Dil == 1)
+            Mesaj.GetComponent<TextMesh>().text = "+1 Mermi Kazandin";
+        StartCoroutine(MesajGoster());
+        ParaVeTicket.UGM -= 500;
+        PlayerPrefs.SetInt("ugm", ParaVeTicket.UGM);
+        Ates.Mermi++;
+        PlayerPrefs.SetInt("mermi", Ates.Mermi);
+    }
+}
