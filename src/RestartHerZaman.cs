@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class RestartHerZaman : MonoBehaviour {
+	public static int resDeger;
+}
