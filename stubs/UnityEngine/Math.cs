@@ -88,7 +88,8 @@ namespace UnityEngine
 		static float Deg(double r)
 		{
 			double d = Math.Round(r * 180 / Math.PI, 4) % 360;
-			return (float)(d < 0 ? d + 360 : d);
+			d = d < 0 ? d + 360 : d;
+			return d == 0 ? 0 : (float)d;
 		}
 
 		public static Quaternion LookRotation(Vector3 forward, Vector3 up)
