@@ -40,6 +40,7 @@ public class Saniye : MonoBehaviour {
 		
 		Time.timeScale=1;
 		Kaybettin=false;
+		Lele=false;
 		kaybet.active=false;
 	}
 	public void Kaybett(){

@@ -38,6 +38,7 @@ public class WatchAds : MonoBehaviour
                 StartCoroutine(BullVer());
             }
             DailyREW.RIHakki--;
+            PlayerPrefs.SetInt("RIH", DailyREW.RIHakki);
         }
 
         if (Bull2 == x)

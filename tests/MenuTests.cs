@@ -87,4 +87,291 @@ public class MenuTests : Sahne
 		Assert.True(On("Turkce") && On("tr"));
 		Assert.Equal("Oyna", Text("Baslik"));
 	}
+
+	[Fact]
+	public void J2_BonusGameCostsATicketAndOpensInTheFreshMenu()
+	{
+		PlayerPrefs.SetInt("ticket", 2);
+		Add<AnaMenu>("BG", a => (a.BG, a.BgameGir, a.BgameCik) = (true, T("Gir", false), T("Cik", false)));
+		Run(0.1);
+		Click("BG");
+		Assert.True(On("Gir"));
+		Run(1.6);
+		Assert.Equal(1, PlayerPrefs.GetInt("ticket"));
+		Assert.Equal(1, PlayerPrefs.GetInt("BD"));
+		Assert.Null(Host.Find("BG"));
+		Assert.Equal(0, Application.loadedLevel);
+
+		Add<BolumAc>("Menu", b => (b.MOyunu, b.AnaMenuu) = (T("MOyunu", false), T("AnaMenuu")));
+		Run(0.3);
+		Assert.True(On("MOyunu"));
+		Assert.False(On("AnaMenuu"));
+		Assert.Equal(0, PlayerPrefs.GetInt("BD"));
+	}
+
+	[Fact]
+	public void J2_NoTicketShowsTheNoticeAndStays()
+	{
+		Add<AnaMenu>("BG", a => (a.BG, a.BgameGir, a.BgameCik) = (true, T("Gir", false), T("Cik", false)));
+		Run(0.1);
+		Click("BG");
+		Assert.True(On("Cik"));
+		Run(1.6);
+		Assert.False(On("Cik") || On("Gir"));
+		Assert.NotNull(Host.Find("BG"));
+	}
+
+	[Fact]
+	public void J4_SoundToggleMutesAndUnmutes()
+	{
+		Add<SesHerZaman>("Ses");
+		Add<SesKisma>("Kapat", k => (k.Dolu, k.dolu, k.bos) = (true, T("dolu"), T("bos", false)));
+		Add<SesKisma>("Ac", k => (k.Bos, k.dolu, k.bos) = (true, T("dolu"), T("bos")));
+		Run(0.1);
+		Click("Kapat");
+		Run(0.1);
+		Assert.Equal(1, SesHerZaman.sesDeger);
+		Assert.Equal(0, AudioListener.volume);
+		Assert.Equal(1, PlayerPrefs.GetInt("SesDeger"));
+		Assert.True(On("bos"));
+		Assert.False(On("dolu"));
+		Click("Ac");
+		Run(0.1);
+		Assert.Equal(1, AudioListener.volume);
+		Assert.Equal(0, PlayerPrefs.GetInt("SesDeger"));
+		Assert.True(On("dolu"));
+	}
+
+	[Fact]
+	public void J5_SensitivitySliderMovesWithinItsRangeAndSaves()
+	{
+		var ai = Add<ai>("Slider");
+		Run(0.1);
+		Assert.Equal(53.14f, ai.transform.position.x, 3);
+		Input.SetMouse(300, 0, true);
+		for (int i = 0; i < 3; i++) Host.Mouse(ai.gameObject, "OnMouseDrag");
+		Assert.Equal(53.38f, ai.transform.position.x, 3);
+		Input.SetMouse(100, 0, true);
+		Host.Mouse(ai.gameObject, "OnMouseDrag");
+		Assert.Equal(53.30f, ai.transform.position.x, 3);
+		for (int i = 0; i < 50; i++) Host.Mouse(ai.gameObject, "OnMouseDrag");
+		Assert.Equal(51.3f, ai.transform.position.x, 3);
+		Input.SetMouse(900, 0, true);
+		for (int i = 0; i < 80; i++) Host.Mouse(ai.gameObject, "OnMouseDrag");
+		Assert.Equal(55.1f, ai.transform.position.x, 3);
+		Host.Mouse(ai.gameObject, "OnMouseUp");
+		Assert.Equal(3, Kontroll.Hiz);
+		Assert.Equal(3f, PlayerPrefs.GetFloat("Sens"));
+		Run(0.1);
+		Assert.Equal(55.1f, PlayerPrefs.GetFloat("Poz"), 3);
+	}
+
+	[Fact]
+	public void J6_LinksOpenOnePageForEachFlag()
+	{
+		Add<SiteAc>("Site", s => s.UG = true);
+		Add<Contact>("Contact", c => (c.benimki, c.face) = (true, true));
+		Add<SiteAc>("Empty");
+		Add<Contact>("Empty2");
+		Click("Empty");
+		Click("Empty2");
+		Assert.Empty(Host.Urls);
+		Click("Site");
+		Click("Contact");
+		Assert.Equal(3, Host.Urls.Count);
+		Assert.Contains("store.example", Host.Urls[0]);
+		Assert.Contains("social.example", Host.Urls[2]);
+	}
+
+	static void Mesaj(string path) => Add<TextMesh>(path + "/a/Mesaj", null).transform.parent.parent.gameObject.SetActive(false);
+
+	[Fact]
+	public void J7_WeaponShopBuysOnlyWithEnoughUgp()
+	{
+		Mesaj("Messag");
+		foreach (var b in new[] { "s1Use", "s2UseB" })
+			for (int i = 0; i < 2; i++) Add<TextMesh>(b + "/" + i);
+		silahAl Btn(string name, Action<silahAl> flag) => Add<silahAl>(name, s =>
+		{
+			flag(s);
+			(s.s1Use, s.s2BuyB, s.s2UseB, s.ParaEtiketi, s.Messag) = (T("s1Use"), T("s2BuyB"), T("s2UseB", false), T("Fiyat"), T("Messag", false));
+		});
+		Btn("Buy", s => s.s2Buy = true);
+		Btn("Use1", s => s.s1use = true);
+		Add<silahdeger>("Silah", s => (s.S1, s.S2) = (T("S1"), T("S2", false)));
+		PlayerPrefs.SetInt("ugm", 1999);
+		Run(0.1);
+		Click("Buy");
+		Assert.True(On("Messag"));
+		Assert.Equal("Not enough 'UGP'.", Text("Messag/a/Mesaj"));
+		Run(2.1);
+		Assert.False(On("Messag"));
+		Assert.Equal(0, PlayerPrefs.GetInt("SD"));
+		Assert.Equal(1999, PlayerPrefs.GetInt("ugm"));
+
+		PlayerPrefs.SetInt("ugm", 2500);
+		Run(0.1);
+		Click("Buy");
+		Run(0.1);
+		Assert.Equal(1, PlayerPrefs.GetInt("SD"));
+		Assert.Equal(500, PlayerPrefs.GetInt("ugm"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Ali"));
+		Assert.False(On("s2BuyB") || On("Fiyat"));
+		Assert.True(On("s2UseB"));
+		Assert.Equal("Used", Text("s2UseB/0"));
+		Assert.Equal("Use", Text("s1Use/0"));
+		Assert.True(On("S2"));
+		Assert.False(On("S1"));
+
+		Click("Use1");
+		Run(0.1);
+		Assert.Equal(0, PlayerPrefs.GetInt("SD"));
+		Assert.True(On("S1"));
+	}
+
+	[Fact]
+	public void J7_TurkishShopMessage()
+	{
+		PlayerPrefs.SetInt("Dilim", 1);
+		Mesaj("Messag");
+		Add<silahAl>("Buy", s => (s.s2Buy, s.s1Use, s.s2BuyB, s.s2UseB, s.ParaEtiketi, s.Messag) = (true, T("s1Use"), T("s2BuyB"), T("s2UseB"), T("Fiyat"), T("Messag", false)));
+		for (int i = 0; i < 2; i++) { Add<TextMesh>("s1Use/" + i); Add<TextMesh>("s2UseB/" + i); }
+		Run(0.1);
+		Click("Buy");
+		Assert.Equal("'UGP' Yeterli degil.", Text("Messag/a/Mesaj"));
+		Assert.Equal("Kullaniliyor", Text("s1Use/1"));
+	}
+
+	WatchAds Ad(string name, Action<WatchAds> flag) => Add<WatchAds>(name, w => { flag(w); (w.Oylesin, w.Messag) = (T("Oylesin", false), T("Messag", false)); });
+
+	[Fact]
+	public void J8_AdRewardsUpToTwoADay()
+	{
+		(Ates.Mermi, OylesineAD.RGetir) = (3, false);
+		foreach (var (k, v) in new[] { ("RIH", 2), ("ticket", 1), ("ugm", 0), ("mermi", 3) }) PlayerPrefs.SetInt(k, v);
+		Add<ParaVeTicket>("Para");
+		Mesaj("Messag");
+		Ad("Tick", w => w.Tick = true);
+		Ad("UGPP", w => w.UGPP = true);
+		Ad("Bull", w => w.Bull = true);
+		Run(0.1);
+		Click("Tick");
+		Assert.True(On("Oylesin") && OylesineAD.RGetir);
+		Assert.Equal(1, PlayerPrefs.GetInt("RIH"));
+		Run(5.1);
+		Assert.Equal(2, PlayerPrefs.GetInt("ticket"));
+		Assert.Equal("You have +1 'Ticket'", Text("Messag/a/Mesaj"));
+		Assert.False(On("Tick"));
+
+		Click("UGPP");
+		Run(5.1);
+		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
+		Assert.Equal(0, PlayerPrefs.GetInt("RIH"));
+
+		Click("Bull");
+		Assert.Equal("You can watch up to 2 ads per day.", Text("Messag/a/Mesaj"));
+		Run(5.1);
+		Assert.Equal(3, PlayerPrefs.GetInt("mermi"));
+		Assert.True(On("Bull"));
+	}
+
+	[Fact]
+	public void J8_BulletForUgp()
+	{
+		Ates.Mermi = 3;
+		foreach (var (k, v) in new[] { ("RIH", 5), ("ugm", 600) }) PlayerPrefs.SetInt(k, v);
+		Mesaj("Messag");
+		Ad("Bull2", w => w.Bull2 = true);
+		Run(0.1);
+		Click("Bull2");
+		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
+		Assert.Equal(4, PlayerPrefs.GetInt("mermi"));
+		Run(0.1);
+		Click("Bull2");
+		Assert.Equal("You not enough 'UGP'.", Text("Messag/a/Mesaj"));
+		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
+		Assert.Equal(4, Ates.Mermi);
+	}
+
+	void Gunluk()
+	{
+		Add<ParaVeTicket>("Para");
+		Add<DailyREW>("Daily", d => d.RewardSystem = T("Reward", false));
+		Add<TextMesh>("Reward/Gun");
+		Add<TextMesh>("Reward/Sec/Odul");
+		Add<SelectREW>("Reward/Sec", s => (s.MySelect, s.DayReward, s.RewardText, s.DayYazi, s.DailyRewardMenu) =
+			(true, new[] { 100, 200, 300 }, Host.Find("Reward/Sec/Odul").GetComponent<TextMesh>(), Host.Find("Reward/Gun").GetComponent<TextMesh>(), T("Reward")));
+	}
+
+	[Fact]
+	public void J9_FirstRunOnlyStampsTheDate()
+	{
+		Gunluk();
+		Run(1.5);
+		Assert.Equal(DateTime.Now.Hour, PlayerPrefs.GetInt("Zaman"));
+		Assert.Equal(DateTime.Now.ToString("dd:MM:yy"), PlayerPrefs.GetString("Tarih"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Yeter"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Dayy"));
+		Assert.False(On("Reward"));
+	}
+
+	[Fact]
+	public void J9_NewDayGivesTheDaysReward()
+	{
+		PlayerPrefs.SetString("Tarih", "01:01:00");
+		foreach (var (k, v) in new[] { ("Zaman", 0), ("Yeter", 1), ("Dayy", 1), ("ugm", 50) }) PlayerPrefs.SetInt(k, v);
+		Gunluk();
+		Run(1.2);
+		Assert.Equal(2, PlayerPrefs.GetInt("Dayy"));
+		Assert.True(On("Reward"));
+		Assert.Equal(DateTime.Now.ToString("dd:MM:yy"), PlayerPrefs.GetString("Tarih"));
+		Run(0.1);
+		Assert.Equal("Day : 2", Text("Reward/Gun"));
+		Assert.Equal("200", Text("Reward/Sec/Odul"));
+		Click("Reward/Sec");
+		Assert.Equal(250, PlayerPrefs.GetInt("ugm"));
+		Assert.Equal(1, PlayerPrefs.GetInt("ticket"));
+		Assert.Equal(2, PlayerPrefs.GetInt("RIH"));
+		Assert.False(On("Reward"));
+		Run(2);
+		Assert.Equal(2, PlayerPrefs.GetInt("Dayy"));
+	}
+
+	[Fact]
+	public void J10_AdPanelFlashesWhenAsked()
+	{
+		Add<OylesineAD>("AD", a => a.rObje1 = T("Panel", false));
+		OylesineAD.RGetir = true;
+		Run(1 / 30.0);
+		Assert.True(On("Panel"));
+		Assert.False(OylesineAD.RGetir);
+		Run(0.2);
+		Assert.False(On("Panel"));
+	}
+
+	[Fact]
+	public void J10_TimedAdRollsAndRestartsItsCountdown()
+	{
+		var r = Add<ReklamGosterecuk>("R", g => (g.Solsunmu, g.saniye, g.rObje1) = (true, 0.5f, T("Panel", false)));
+		Add<ReklamGosterecuk>("D", g => g.Diger = true);
+		int frames = 0;
+		for (; frames < 3000 && !On("Panel"); frames++) Host.Frame();
+		Assert.True(On("Panel"));
+		Assert.True(frames >= 15);
+		Assert.Equal(0.5f, r.saniye, 3);
+		Run(0.6);
+		Assert.False(On("Panel"));
+
+		ReklamGosterecuk.ReklamGetir = true;
+		OylesineAD.RGetir = false;
+		Run(0.1);
+		Assert.True(OylesineAD.RGetir);
+	}
+
+	[Fact]
+	public void J11_FrameCapIs30()
+	{
+		Add<FPSKit>("FPS");
+		Assert.Equal(30, Application.targetFrameRate);
+	}
 }

@@ -16,7 +16,7 @@ public abstract class Sahne : IDisposable
 	protected static GameObject Go(string path, bool active = true)
 	{
 		var g = Host.Make(path);
-		g.SetActive(active);
+		if (!active) g.SetActive(false);
 		return g;
 	}
 

@@ -131,7 +131,7 @@ namespace UnityEngine
 				m.started = true;
 				Send(m, "Start");
 			}
-			foreach (var m in AllScripts()) Send(m, "Update");
+			foreach (var m in AllScripts().Where(m => m.started)) Send(m, "Update");
 			foreach (var co in coroutines.ToList())
 			{
 				if (!Live(co.owner.gameObject)) { coroutines.Remove(co); continue; }
@@ -142,7 +142,7 @@ namespace UnityEngine
 				agent.Move();
 			Physics.Triggers();
 			Gui.Clear();
-			foreach (var m in AllScripts()) Send(m, "OnGUI");
+			foreach (var m in AllScripts().Where(m => m.started)) Send(m, "OnGUI");
 			Input.touches = new Touch[0];
 			objects.RemoveAll(g => g.destroyed);
 			foreach (var g in objects) g.components.RemoveAll(c => c.destroyed);
