@@ -31,5 +31,13 @@ public abstract class Sahne : IDisposable
 
 	protected static void Run(double seconds) => Host.Frames((int)Math.Round(seconds * 30));
 
+	// The First Person Controller's UI: children 0..9 of its child 0, hidden, as the levels look them up.
+	protected const string F = "First Person Controller/Kamera/";
+
+	protected static void FPC()
+	{
+		for (int i = 0; i < 10; i++) Go(F + i, false);
+	}
+
 	protected static void Click(string path) => Host.Click(Host.Find(path));
 }
