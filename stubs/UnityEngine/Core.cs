@@ -35,7 +35,6 @@ namespace UnityEngine
 			else if (obj is Component c) c.destroyed = true;
 		}
 
-		public override string ToString() => name;
 	}
 
 	public class GameObject : Object

@@ -273,8 +273,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random rng = new System.Random();
-		public static int seed { set => rng = new System.Random(value); }
+		static readonly System.Random rng = new System.Random();
 		public static int Range(int min, int max) => max <= min ? min : rng.Next(min, max);
 		public static int RandomRange(int min, int max) => Range(min, max);
 	}
