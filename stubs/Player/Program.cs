@@ -114,11 +114,18 @@ static class Program
 		return (Type(name[..dot]), name[(dot + 1)..], eq < 0 ? null : s[(eq + 1)..]);
 	}
 
-	static void Set(object target, Type type, string name, string text)
+	// A field of that name, else a property, public or not.
+	static (FieldInfo, PropertyInfo) Member(Type type, string name)
 	{
 		var f = type.GetField(name, Any);
 		var p = f == null ? type.GetProperty(name, Any) : null;
 		if (f == null && p == null) throw new Exception($"{type.Name} has no {name}");
+		return (f, p);
+	}
+
+	static void Set(object target, Type type, string name, string text)
+	{
+		var (f, p) = Member(type, name);
 		var value = Value(text, f?.FieldType ?? p.PropertyType);
 		if (f != null) f.SetValue(target, value); else p.SetValue(target, value);
 	}
@@ -183,9 +190,7 @@ static class Program
 		if (go == null && what.Contains('.') && !what.Contains('/'))
 		{
 			var (type, name, _) = Static(what);
-			var f = type.GetField(name, Any);
-			var p = f == null ? type.GetProperty(name, Any) : null;
-			if (f == null && p == null) throw new Exception($"{type.Name} has no {name}");
+			var (f, p) = Member(type, name);
 			Console.WriteLine(what + " = " + PlayerPrefs.Text(f != null ? f.GetValue(null) : p.GetValue(null)));
 			return;
 		}
