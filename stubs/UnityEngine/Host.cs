@@ -68,12 +68,10 @@ namespace UnityEngine
 			return go;
 		}
 
-		static bool Live(GameObject g) => !g.destroyed && g.activeInHierarchy;
-
 		static IEnumerable<MonoBehaviour> Scripts(GameObject g) =>
 			g.components.OfType<MonoBehaviour>().Where(m => m.enabled && !m.destroyed).ToList();
 
-		static IEnumerable<MonoBehaviour> AllScripts() => objects.ToList().Where(Live).SelectMany(Scripts);
+		static IEnumerable<MonoBehaviour> AllScripts() => objects.ToList().Where(g => g.activeInHierarchy).SelectMany(Scripts);
 
 		static MethodInfo Method(Type type, string name)
 		{
@@ -104,7 +102,7 @@ namespace UnityEngine
 		// Sends a mouse message (OnMouseDown, OnMouseUp, OnMouseDrag) to the scripts of one object.
 		public static void Mouse(GameObject go, string message)
 		{
-			if (Live(go))
+			if (go.activeInHierarchy)
 				foreach (var m in Scripts(go)) Send(m, message);
 		}
 
@@ -134,11 +132,11 @@ namespace UnityEngine
 			foreach (var m in AllScripts().Where(m => m.started)) Send(m, "Update");
 			foreach (var co in coroutines.ToList())
 			{
-				if (!Live(co.owner.gameObject)) { coroutines.Remove(co); continue; }
+				if (!co.owner.gameObject.activeInHierarchy) { coroutines.Remove(co); continue; }
 				if (co.yieldFrame >= frame || Time.exact < co.resumeAt) continue;
 				if (!co.Step()) coroutines.Remove(co);
 			}
-			foreach (var agent in objects.ToList().Where(Live).SelectMany(g => g.components.OfType<NavMeshAgent>()))
+			foreach (var agent in objects.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<NavMeshAgent>()))
 				agent.Move();
 			Physics.Triggers();
 			Gui.Clear();
