@@ -40,10 +40,6 @@ public class ElmaSay : MonoBehaviour
         this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
         ElmaSayisi = UnityScript.Lang.Extensions.get_length(GameObject.FindGameObjectsWithTag("Elma"));
         LevelZorlugu.GMemi = ElmaSayisi + 1;
-        if (!(this.Saniye >= 0))
-        {
-            kaybetMenu.active = true;
-        }
         if (ElmaSayisi < 1)
         {
             GecMenu.active = true;
@@ -55,6 +51,10 @@ public class ElmaSay : MonoBehaviour
         if (!GecildiElma)
         {
             kaybetMenu.active = false;
+        }
+        if (!(this.Saniye >= 0))
+        {
+            kaybetMenu.active = true;
         }
     }
 

@@ -77,6 +77,7 @@ public class WatchAds : MonoBehaviour
         DilHerZaman.Dil = PlayerPrefs.GetInt("Dilim");
         DailyREW.RIHakki = PlayerPrefs.GetInt("RIH");
         ParaVeTicket.UGM = PlayerPrefs.GetInt("ugm");
+        Ates.Mermi = PlayerPrefs.GetInt("mermi");
         Mesaj = Messag.GetChild(0).GetChild(0);
     }
 

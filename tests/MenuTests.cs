@@ -278,19 +278,23 @@ public class MenuTests : Sahne
 	[Fact]
 	public void J8_BulletForUgp()
 	{
-		Ates.Mermi = 3;
-		foreach (var (k, v) in new[] { ("RIH", 5), ("ugm", 600) }) PlayerPrefs.SetInt(k, v);
+		Ates.Mermi = 1;
+		foreach (var (k, v) in new[] { ("RIH", 5), ("ugm", 600), ("mermi", 5) }) PlayerPrefs.SetInt(k, v);
 		Mesaj("Messag");
 		Ad("Bull2", w => w.Bull2 = true);
+		Ad("Bull", w => w.Bull = true);
 		Run(0.1);
 		Click("Bull2");
 		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
-		Assert.Equal(4, PlayerPrefs.GetInt("mermi"));
+		Assert.Equal(6, PlayerPrefs.GetInt("mermi"));
 		Run(0.1);
 		Click("Bull2");
 		Assert.Equal("You not enough 'UGP'.", Text("Messag/a/Mesaj"));
 		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
-		Assert.Equal(4, Ates.Mermi);
+		Click("Bull");
+		Run(5.1);
+		Assert.Equal(7, PlayerPrefs.GetInt("mermi"));
+		Assert.Equal("You have +1 Bullet", Text("Messag/a/Mesaj"));
 	}
 
 	void Gunluk()

@@ -337,18 +337,22 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J17_AppleLevelWinsWithNoAppleAndLosesOnTheMan()
+	public void J17_AppleLevelWinsWithNoAppleAndLosesOnTheManOrTime()
 	{
 		FPC();
 		SaniyeYazi();
 		Go("Elma").tag = "Elma";
-		Add<ElmaSay>("Sayac", s => s.Saniye = 30);
+		var sayac = Add<ElmaSay>("Sayac", s => s.Saniye = 30);
 		Run(0.2);
 		Assert.False(On(F + 0) || On(F + 1));
 		Assert.Equal(2, LevelZorlugu.GMemi);
 		ElmaSay.GecildiElma = true;
 		Host.Frame();
 		Assert.True(On(F + 1));
+		(ElmaSay.GecildiElma, sayac.Saniye) = (false, 0.1f);
+		Run(0.2);
+		Assert.True(On(F + 1));
+		Assert.False(On(F + 0));
 		Go("Elma", false);
 		Host.Frame();
 		Assert.True(On(F + 0));
