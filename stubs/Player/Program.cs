@@ -85,7 +85,7 @@ static class Program
 			case "key": Input.SetKey(Enum.Parse<KeyCode>(Arg(1)), Held(Arg(2))); break;
 			case "touch": Input.AddTouch(int.Parse(Arg(1)), Enum.Parse<TouchPhase>(Arg(2)), Num(Arg(3)), Num(Arg(4))); break;
 			case "screen": Screen.width = int.Parse(Arg(1)); Screen.height = int.Parse(Arg(2)); break;
-			case "print": Print(Arg(1)); break;
+			case "print": Print(Arg(1), w.Length > 2 ? w[2] : null); break;
 			default: throw new Exception("unknown line kind " + w[0]);
 		}
 	}
@@ -176,7 +176,7 @@ static class Program
 		return new Mesh { vertices = v.ToArray(), triangles = tris.ToArray() };
 	}
 
-	static void Print(string what)
+	static void Print(string what, string member)
 	{
 		switch (what)
 		{
@@ -187,11 +187,12 @@ static class Program
 			case "errors": Console.WriteLine("errors: " + string.Join(" | ", Host.Errors.Select(e => e.Message))); return;
 		}
 		var go = Host.Find(what);
-		if (go == null && what.Contains('.') && !what.Contains('/'))
+		if (member != null || go == null && what.Contains('.') && !what.Contains('/'))
 		{
-			var (type, name, _) = Static(what);
+			var (type, name, _) = Static(member ?? what);
+			var c = member == null ? null : Object(what).GetComponent(type) ?? throw new Exception($"{what} has no {type.Name}");
 			var (f, p) = Member(type, name);
-			Console.WriteLine(what + " = " + PlayerPrefs.Text(f != null ? f.GetValue(null) : p.GetValue(null)));
+			Console.WriteLine((member == null ? what : what + " " + member) + " = " + PlayerPrefs.Text(f != null ? f.GetValue(c) : p.GetValue(c)));
 			return;
 		}
 		if (go == null) throw new Exception("no object " + what);
