@@ -201,7 +201,7 @@ namespace UnityEngine
 		internal static void Reset() => touching.Clear();
 
 		static IEnumerable<T> Live<T>() where T : Collider =>
-			Host.objects.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).Where(c => !c.destroyed);
+			Host.objects.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>());
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{

@@ -16,23 +16,21 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject from = original is Component c ? c.gameObject : (GameObject)original;
+			var oc = (Component)original;
+			GameObject from = oc.gameObject;
 			GameObject copy = from.CloneTree(null);
 			copy.name = from.name + "(Clone)";
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			copy.WakeTree();
-			if (original is Component oc)
-				return copy.components[from.components.IndexOf(oc)];
-			return copy;
+			return copy.components[from.components.IndexOf(oc)];
 		}
 
-		// A GameObject or a Transform takes its whole object; another component leaves its object.
+		// A GameObject or a Transform takes its whole object.
 		public static void Destroy(Object obj)
 		{
 			if (obj is GameObject g) g.MarkDestroyed();
 			else if (obj is Transform t) t.gameObject.MarkDestroyed();
-			else if (obj is Component c) c.destroyed = true;
 		}
 
 	}
@@ -96,7 +94,7 @@ namespace UnityEngine
 			return c;
 		}
 
-		public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
+		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 		public Animation animation => GetComponent<Animation>();
 		public AudioSource audio => GetComponent<AudioSource>();
@@ -129,7 +127,6 @@ namespace UnityEngine
 
 	public class Component : Object
 	{
-		internal bool destroyed;
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
@@ -222,7 +219,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount => children.Count;
 
 		public Transform GetChild(int index)
 		{
@@ -246,7 +242,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 localEulerAngles { get => localRot.eulerAngles; set => localRotation = Quaternion.Euler(value); }
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 		public Vector3 forward => rotation * Vector3.forward;
 		public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
 		public void LookAt(Transform target) => rotation = Quaternion.LookRotation(target.position - position, Vector3.up);

@@ -69,7 +69,7 @@ namespace UnityEngine
 		}
 
 		static IEnumerable<MonoBehaviour> Scripts(GameObject g) =>
-			g.components.OfType<MonoBehaviour>().Where(m => m.enabled && !m.destroyed).ToList();
+			g.components.OfType<MonoBehaviour>().Where(m => m.enabled).ToList();
 
 		static IEnumerable<MonoBehaviour> AllScripts() => objects.ToList().Where(g => g.activeInHierarchy).SelectMany(Scripts);
 
@@ -143,7 +143,6 @@ namespace UnityEngine
 			foreach (var m in AllScripts().Where(m => m.started)) Send(m, "OnGUI");
 			Input.touches = new Touch[0];
 			objects.RemoveAll(g => g.destroyed);
-			foreach (var g in objects) g.components.RemoveAll(c => c.destroyed);
 			if (levelToLoad != null)
 			{
 				objects.Clear();
@@ -170,7 +169,7 @@ namespace UnityEngine
 
 	public enum KeyCode { A, D, S, W, Space }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
 
 	public struct Touch
 	{
