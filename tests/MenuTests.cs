@@ -198,6 +198,7 @@ public class MenuTests : Sahne
 		});
 		Btn("Buy", s => s.s2Buy = true);
 		Btn("Use1", s => s.s1use = true);
+		Btn("Use2", s => s.s2use = true);
 		Add<silahdeger>("Silah", s => (s.S1, s.S2) = (T("S1"), T("S2", false)));
 		PlayerPrefs.SetInt("ugm", 1999);
 		Run(0.1);
@@ -227,17 +228,17 @@ public class MenuTests : Sahne
 		Run(0.1);
 		Assert.Equal(0, PlayerPrefs.GetInt("SD"));
 		Assert.True(On("S1"));
-	}
-
-	[Fact]
-	public void J7_TurkishShopMessage()
-	{
-		PlayerPrefs.SetInt("Dilim", 1);
-		Mesaj("Messag");
-		Add<silahAl>("Buy", s => (s.s2Buy, s.s1Use, s.s2BuyB, s.s2UseB, s.ParaEtiketi, s.Messag) = (true, T("s1Use"), T("s2BuyB"), T("s2UseB"), T("Fiyat"), T("Messag", false)));
-		for (int i = 0; i < 2; i++) { Add<TextMesh>("s1Use/" + i); Add<TextMesh>("s2UseB/" + i); }
+		Click("Use2");
 		Run(0.1);
+		Assert.Equal(1, PlayerPrefs.GetInt("SD"));
+		Assert.True(On("S2"));
+
+		PlayerPrefs.SetInt("Dilim", 1);
+		Run(0.1);
+		Assert.Equal("Kullaniliyor", Text("s2UseB/1"));
+		Click("Use1");
 		Click("Buy");
+		Run(0.1);
 		Assert.Equal("'UGP' Yeterli degil.", Text("Messag/a/Mesaj"));
 		Assert.Equal("Kullaniliyor", Text("s1Use/1"));
 	}
@@ -299,6 +300,7 @@ public class MenuTests : Sahne
 
 	void Gunluk()
 	{
+		DilHerZaman.Dil = 0;
 		Add<ParaVeTicket>("Para");
 		Add<DailyREW>("Daily", d => d.RewardSystem = T("Reward", false));
 		Add<TextMesh>("Reward/Gun");
@@ -320,14 +322,18 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J9_NewDayGivesTheDaysReward()
+	public void J9_NewDayGivesTheDaysRewardFromTheSavedHour()
 	{
-		PlayerPrefs.SetString("Tarih", "01:01:00");
-		foreach (var (k, v) in new[] { ("Zaman", 0), ("Yeter", 1), ("Dayy", 1), ("ugm", 50) }) PlayerPrefs.SetInt(k, v);
-		Gunluk();
-		Run(1.2);
-		Assert.Equal(2, PlayerPrefs.GetInt("Dayy"));
-		Assert.True(On("Reward"));
+		foreach (var zaman in new[] { 24, 0 })
+		{
+			Host.Reset();
+			PlayerPrefs.SetString("Tarih", "01:01:00");
+			foreach (var (k, v) in new[] { ("Zaman", zaman), ("Yeter", 1), ("Dayy", 1), ("ugm", 50) }) PlayerPrefs.SetInt(k, v);
+			Gunluk();
+			Run(1.2);
+			Assert.Equal(zaman == 0 ? 2 : 1, PlayerPrefs.GetInt("Dayy"));
+			Assert.Equal(zaman == 0, On("Reward"));
+		}
 		Assert.Equal(DateTime.Now.ToString("dd:MM:yy"), PlayerPrefs.GetString("Tarih"));
 		Run(0.1);
 		Assert.Equal("Day : 2", Text("Reward/Gun"));

@@ -106,16 +106,15 @@ public class MiniGameTests : Sahne
 				Menu.SeviyeDeger = seviye;
 				SayilariSec.SayiDegistir = true;
 				Run(2 / 30.0);
-				int sol = seviye == 3 ? SayilariSec.Toplam2 : SayilariSec.SolDeger;
-				int sag = seviye == 1 ? SayilariSec.SagDeger : SayilariSec.Toplam;
 				Assert.Equal(SayilariSec.SolDeger.ToString(), Text("Sol"));
 				Assert.Equal(SayilariSec.SagDeger2.ToString(), Text("Sag2"));
-				if (sol == sag) continue;
+				// Left below right on turns 0 and 3; Kucuk on even turns: turns 0 and 1 answer right.
+				(SayilariSec.SolDeger, SayilariSec.Toplam2, SayilariSec.SagDeger, SayilariSec.Toplam) = tur is 1 or 2 ? (20, 20, 10, 10) : (10, 10, 20, 20);
 				(Saniye.saniye, Saniye.Kaybettin) = (0.5f, false);
-				Click(sol < sag ^ tur % 2 == 1 ? "Kucuk" : "Buyuk");
-				Assert.Equal(tur % 2 == 1, Saniye.Kaybettin);
-				Assert.Equal(tur % 2 == 1 ? 0.5f : seviye == 3 ? 3 : 2, Saniye.saniye);
-				Assert.Equal(tur % 2 == 0, (bool)SayilariSec.SayiDegistir);
+				Click(tur % 2 == 0 ? "Kucuk" : "Buyuk");
+				Assert.Equal(tur >= 2, Saniye.Kaybettin);
+				Assert.Equal(tur >= 2 ? 0.5f : seviye == 3 ? 3 : 2, Saniye.saniye);
+				Assert.Equal(tur < 2, (bool)SayilariSec.SayiDegistir);
 			}
 	}
 

@@ -325,6 +325,7 @@ public class ShootingTests : Sahne
 		SiseSay.Say = true;
 		Add<SiseSay>("Sayac", s => s.Saniye = 3);
 		Run(0.5);
+		Assert.False(On(F + 0) || On(F + 1));
 		Assert.Equal(3, LevelZorlugu.GMemi);
 		Assert.Equal(2, LevelZorlugu.KSayi);
 		Assert.Equal("3", Text("SaniyeYazi"));
