@@ -219,7 +219,6 @@ namespace UnityEngine
 			}
 		}
 
-
 		public Transform GetChild(int index)
 		{
 			if (index < 0 || index >= children.Count)
