@@ -43,17 +43,17 @@ public void Update () {
    TersineDondu=false;
    Menu.active=true;
    }
-   if (!TersineDondu){
-   Yazi2.GetComponent<TextMesh>().color = Color.white;
+   else{
    Puan=0;
    Time.timeScale = 0;
    KMenu.active=true;
    }
+   Yazi2.GetComponent<TextMesh>().color = Color.white;
    GercekSaniye.GSaniye=0;
    Time.timeScale = 0;
    GercekSaniye.GSaniye = 0;
    }
-   if (Hesaplama==1)
+   if (Hesaplama==1&&!SaymayaBasla2)
    StartCoroutine(DoublePoint());
    if (Restart.Yeniden==true)
    {

@@ -66,7 +66,7 @@ public class Atesleme1 : MonoBehaviour
 			GercekSaniye.GSaniye =0;
 		}
 		
-		if(Hesaplama == 1){
+		if(Hesaplama == 1 && !SaymayaBasla2){
 			StartCoroutine(DoublePoint());
 		}
 		
@@ -140,12 +140,12 @@ public class Atesleme1 : MonoBehaviour
 				if(BirBasti == true){
 					Lazer.active = true;
 					Saniye2 += 1 * Time.deltaTime;
-					P1 += Saniye2;
+					P1 += 1 * Time.deltaTime;
 				}
 				if(ikiBasti == true){
 					Lazer2.active = true;
 					Saniye3 += 1 * Time.deltaTime;
-					P2 += Saniye3;
+					P2 += 1 * Time.deltaTime;
 				}
 				
 			}

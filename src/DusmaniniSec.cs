@@ -64,9 +64,9 @@ public class DusmaniniSec : MonoBehaviour {
 				NavEt = true;
 				transform.animation.Play("Yurunme");
 				transform.LookAt(Dusman);
-				Quaternion donus = transform.rotation;
-				donus.y = transform.rotation.y + 0.8f;
-				transform.rotation = donus;
+				Vector3 donus = transform.eulerAngles;
+				donus.y = transform.eulerAngles.y + 0.8f;
+				transform.eulerAngles = donus;
 				NavEt = true;
 			}
 

@@ -66,10 +66,10 @@ public class IyilereSaldir : MonoBehaviour
             NavEt = true;
             ((Component) ((Component) this).transform).animation.Play("Yurunme");
             ((Component) this).transform.LookAt(Dusman);
-            float num = ((Component) this).transform.rotation.y + 11;
-            Quaternion rotation = ((Component) this).transform.rotation;
+            float num = ((Component) this).transform.eulerAngles.y + 11;
+            Vector3 rotation = ((Component) this).transform.eulerAngles;
             rotation.y = num;
-            ((Component) this).transform.rotation = rotation;
+            ((Component) this).transform.eulerAngles = rotation;
             NavEt = true;
         }
     }

@@ -17,7 +17,7 @@ public class MesafeOlcme : MonoBehaviour
 		if (Spawnla==true)
 		Spawn();
 		Mesafe = Vector3.Distance(Bul1.position, Bul2.position);
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
       	{
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
        		if (Physics.Raycast(ray, out hit, 1000))
@@ -30,14 +30,16 @@ public class MesafeOlcme : MonoBehaviour
 		{
 			print("lelle");
 			Iki=false;
-			Destroy(Bul2);
+			Destroy(Bul1.gameObject);
 			Instantiate(obj, hit.point , Quaternion.LookRotation(Vector3.forward, hit.normal));
 			Bul1 = GameObject.Find(""+obj.name+"(Clone)").transform;
 			Iki=true;
+			Bir=false;
 		}
-		if (Iki==true)
+		else if (Iki==true)
 			{
 			Bir=false;
+			Destroy(Bul2.gameObject);
 			Instantiate(obj2, hit.point , Quaternion.LookRotation(Vector3.forward, hit.normal));
 			Bul2 = GameObject.Find(""+obj2.name+"(Clone)").transform;
 			Bir=true;

@@ -104,7 +104,7 @@ public class SayilariSec : MonoBehaviour
             SagDeger = UnityEngine.Random.RandomRange(0, 50);
             SagDeger2 = UnityEngine.Random.RandomRange(0, 50);
             ((Component) SagYazi2).active = true;
-            if (SolDeger == Toplam)
+            if (SolDeger == SagDeger + SagDeger2)
             {
                 SolDeger = UnityEngine.Random.RandomRange(0, 101);
             }
@@ -118,9 +118,9 @@ public class SayilariSec : MonoBehaviour
             SagDeger2 = UnityEngine.Random.RandomRange(0, 70);
             ((Component) SagYazi2).active = true;
             ((Component) SolYazi2).active = true;
-            if (Toplam2 == Toplam)
+            if (SolDeger + SolDeger2 == SagDeger + SagDeger2)
             {
-                Toplam2 = UnityEngine.Random.RandomRange(0, 101);
+                SolDeger = UnityEngine.Random.RandomRange(0, 101);
             }
             SayiDegistir = false;
         }

@@ -32,8 +32,9 @@ public class cubecreator : MonoBehaviour
     public virtual void Update()
     {
         D1 += 1000 * Time.deltaTime * 10;
-        renk = Resim.GetPixelBilinear(D1, D2);
+        renk = Resim.GetPixelBilinear(D1 / Resim.width, D2 / Resim.height);
         Resim.SetPixel((int) (D1 - 0.1f), (int) (D2 - 0.1f), Color.white);
+        Resim.Apply();
         if (!(D1 <= 1024))
         {
             D2 += 1;

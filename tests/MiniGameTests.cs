@@ -169,6 +169,7 @@ public class MiniGameTests : Sahne
 		Run(1);
 		Assert.True(On("Menu"));
 		Assert.False(On("KMenu"));
+		Assert.True(Atesleme.Puan > 0);
 		Assert.Equal(0, Time.timeScale);
 
 		Host.Reset();
@@ -187,18 +188,38 @@ public class MiniGameTests : Sahne
 		Lazer(typeof(Atesleme1));
 		Assert.Equal(2, Atesleme1.ToplamSaniye);
 		Input.SetMouse(100, 300, true);
-		Run(0.5);
+		Run(0.6);
 		Assert.True(On("Lazer"));
 		Assert.False(On("Lazer2"));
 		Assert.NotEqual("0", Text("P1"));
 		Assert.Equal("0", Text("P2"));
 		Input.SetMouse(100, 300, false);
 		Host.Frame();
-		Assert.Equal(1.5f, Atesleme1.ToplamSaniye, 2);
+		Assert.Equal(1.4f, Atesleme1.ToplamSaniye, 2);
 		Tut(900, 2);
 		Assert.NotEqual("0", Text("P2"));
 		Assert.True(On("Menu"));
 		Assert.Equal(0, Time.timeScale);
+	}
+
+	[Fact]
+	public void J27_DoublePointLastsFiveSecondsAndCanComeAgain()
+	{
+		foreach (var atesleme in new[] { typeof(Atesleme), typeof(Atesleme1) })
+		{
+			Host.Reset();
+			Lazer(atesleme);
+			GercekSaniye.GSaniye = 30;
+			var hesaplama = atesleme.GetField("Hesaplama");
+			hesaplama.SetValue(null, 1);
+			Run(4.9);
+			Assert.True((bool)atesleme.GetField("SaymayaBasla2").GetValue(null));
+			Run(0.2);
+			Assert.Equal(0, hesaplama.GetValue(null));
+			hesaplama.SetValue(null, 1);
+			Run(0.5);
+			Assert.Equal(1, hesaplama.GetValue(null));
+		}
 	}
 
 	[Fact]
@@ -253,6 +274,8 @@ public class MiniGameTests : Sahne
 		Add<DusmaniniSec>("Kotu");
 		Add<IyilereSaldir>("Iyi");
 		Host.Frame();
+		Assert.Equal(90.8f, T("Kotu").eulerAngles.y, 2);
+		Assert.Equal(281f, T("Iyi").eulerAngles.y, 2);
 		Assert.Null(GameObject.Find("Dusman"));
 		Assert.NotNull(GameObject.Find("Doldu"));
 		Assert.NotNull(GameObject.Find("IDoldu"));
@@ -319,12 +342,27 @@ public class MiniGameTests : Sahne
 		var m = Add<MesafeOlcme>("Olcer", m => (m.obj, m.obj2, m.Bul1, m.Bul2) = (T("Isaret"), T("Isaret2"), T("A"), T("B")));
 		Host.Frame();
 		Assert.Equal(5, m.Mesafe, 3);
-		Input.SetMouse(512, 300, true);
-		Run(3 / 30.0);
+		void Tikla(float x)
+		{
+			Input.SetMouse(x, 300, true);
+			Run(3 / 30.0);
+			Input.SetMouse(x, 300, false);
+			Host.Frame();
+		}
+		Tikla(512);
 		Assert.Equal(new Vector3(0, 0, 9.5f).ToString(), T("Isaret(Clone)").position.ToString());
-		Assert.Equal(new Vector3(0, 0, 9.5f).ToString(), T("Isaret2(Clone)").position.ToString());
+		Assert.Null(GameObject.Find("A"));
+		Assert.Null(GameObject.Find("Isaret2(Clone)"));
+		Assert.Equal(Vector3.Distance(new Vector3(0, 0, 9.5f), new Vector3(3, 4, 0)), m.Mesafe, 3);
+		Tikla(700);
+		var ikinci = GameObject.Find("Isaret2(Clone)").transform.position;
 		Assert.Null(GameObject.Find("B"));
-		Assert.Equal(0, m.Mesafe, 3);
+		Assert.True(ikinci.x > 1);
+		Assert.Equal(ikinci.x, m.Mesafe, 3);
+		Tikla(400);
+		var birinci = GameObject.Find("Isaret(Clone)").transform.position;
+		Assert.True(birinci.x < -1);
+		Assert.Equal(ikinci.x - birinci.x, m.Mesafe, 3);
 	}
 
 	[Fact]
@@ -338,6 +376,14 @@ public class MiniGameTests : Sahne
 		Host.Frame();
 		Assert.Equal(k.D1, (float)k.KaydetDeger);
 		Assert.Equal(k.D2, (float)k.KaydetDeger2);
+
+		// The scan reads the texture at D1, D2 in pixels: a red stripe at x 330..335 is found at D1 333.
+		Host.Reset();
+		var resim = new Texture2D(1024, 2);
+		for (int x = 330; x <= 335; x++) { resim.SetPixel(x, 0, Color.red); resim.SetPixel(x, 1, Color.red); }
+		k = Add<cubecreator>("Tara", c => (c.Resim, c.renk2) = (resim, Color.red));
+		Host.Frame();
+		Assert.Equal(k.D1, (float)k.KaydetDeger);
 	}
 
 	[Fact]

@@ -58,7 +58,7 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		readonly int width, height;
+		public readonly int width, height;
 		readonly Color[] pixels;
 
 		public Texture2D(int width, int height)
@@ -72,6 +72,7 @@ namespace UnityEngine
 		static int Wrap(int i, int n) => ((i % n) + n) % n;
 		public Color GetPixel(int x, int y) => pixels[Wrap(y, height) * width + Wrap(x, width)];
 		public void SetPixel(int x, int y, Color color) => pixels[Wrap(y, height) * width + Wrap(x, width)] = color;
+		public void Apply() { }
 
 		public Color GetPixelBilinear(float u, float v)
 		{

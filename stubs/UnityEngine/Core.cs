@@ -26,11 +26,10 @@ namespace UnityEngine
 			return copy.components[from.components.IndexOf(oc)];
 		}
 
-		// A GameObject or a Transform takes its whole object.
+		// Only a GameObject goes; a Transform is refused, as in Unity.
 		public static void Destroy(Object obj)
 		{
 			if (obj is GameObject g) g.MarkDestroyed();
-			else if (obj is Transform t) t.gameObject.MarkDestroyed();
 		}
 
 	}
@@ -241,6 +240,7 @@ namespace UnityEngine
 		}
 
 		public Vector3 localEulerAngles { get => localRot.eulerAngles; set => localRotation = Quaternion.Euler(value); }
+		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 		public Vector3 forward => rotation * Vector3.forward;
 		public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
 		public void LookAt(Transform target) => rotation = Quaternion.LookRotation(target.position - position, Vector3.up);

@@ -29,7 +29,7 @@ namespace UnityEngine
 			Physics.Reset();
 			PlayerPrefs.values.Clear(); PlayerPrefs.file = null;
 			Time.timeScale = 1; Time.exact = 0; Time.deltaTime = 0;
-			Input.mousePosition = Vector3.zero; Input.mouseHeld = false; Input.keys.Clear(); Input.next.Clear();
+			Input.mousePosition = Vector3.zero; Input.mouseHeld = Input.mouseWasHeld = false; Input.keys.Clear(); Input.next.Clear();
 			Screen.width = 1024; Screen.height = 600;
 			Application.loadedLevel = 0; levelToLoad = null;
 			AudioListener.volume = 1;
@@ -133,7 +133,7 @@ namespace UnityEngine
 			foreach (var co in coroutines.ToList())
 			{
 				if (!co.owner.gameObject.activeInHierarchy) { coroutines.Remove(co); continue; }
-				if (co.yieldFrame >= frame || Time.exact < co.resumeAt) continue;
+				if (co.yieldFrame >= frame || Time.exact < co.resumeAt || co.routine.Current is Coroutine inner && coroutines.Contains(inner)) continue;
 				if (!co.Step()) coroutines.Remove(co);
 			}
 			foreach (var agent in objects.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<NavMeshAgent>()))
@@ -142,6 +142,7 @@ namespace UnityEngine
 			Gui.Clear();
 			foreach (var m in AllScripts().Where(m => m.started)) Send(m, "OnGUI");
 			Input.touches = new Touch[0];
+			Input.mouseWasHeld = Input.mouseHeld;
 			objects.RemoveAll(g => g.destroyed);
 			if (levelToLoad != null)
 			{
@@ -180,12 +181,13 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		internal static bool mouseHeld;
+		internal static bool mouseHeld, mouseWasHeld;
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
 		internal static readonly List<Touch> next = new List<Touch>();
 		public static Vector3 mousePosition;
 		public static Touch[] touches { get; internal set; } = new Touch[0];
 		public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
+		public static bool GetMouseButtonDown(int button) => GetMouseButton(button) && !mouseWasHeld;
 		public static bool GetKey(KeyCode key) => keys.Contains(key);
 
 		// Host side: mouse button 0, held keys, and touches for the next frame only.
