@@ -107,10 +107,10 @@ public class Ates : MonoBehaviour {
 				audio.PlayOneShot(KirilmaSes, 1);
 
 				int xdeger = Random.RandomRange(1, 180);
-				Quaternion donus = KSise.transform.rotation;
+				Vector3 donus = KSise.transform.eulerAngles;
 				donus.y = xdeger;
-				KSise.transform.rotation = donus;
-				Instantiate(KSise, hit.collider.transform.position, hit.collider.transform.rotation);
+				KSise.transform.eulerAngles = donus;
+				Instantiate(KSise, hit.collider.transform.position, KSise.transform.rotation);
 				hit.collider.active = false;
 			
 			}

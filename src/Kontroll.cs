@@ -345,9 +345,9 @@ public class Kontroll : MonoBehaviour
 		{
 			PMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(2);
 		}
-		// Reaching step 3 ends the tutorial here as well, so the touch handling below allows
-		// firing in the same frame.
-		if (Etap == 3)
+		// A saved step 3 ends the tutorial here as well, so later runs start without it; a step
+		// reached this frame is left for OnGUI to finish and save.
+		if (PlayerPrefs.GetInt("Etap") == 3)
 		{
 			Tuto = false;
 		}
@@ -566,7 +566,7 @@ public class Kontroll : MonoBehaviour
 		{
 			GUI.skin.font = YaziTipi;
 			GUI.Label(byaziRect, string.Empty + global::Ates.Mermi);
-			GUI.DrawTexture(joystickGorunumRect, joystickTexture);
+			GUI.DrawTexture(new Rect(joystickGorunumRect.x / rx, joystickGorunumRect.y / ry, joystickGorunumRect.width / rx, joystickGorunumRect.height / ry), joystickTexture);
 			GUI.DrawTexture(atesRect, atesTexture);
 			GUI.DrawTexture(pauseRect, pauseTexture);
 			GUI.DrawTexture(bulletRect, bulletTexture);

@@ -50,7 +50,6 @@ public class LevelDeger : MonoBehaviour
         {
             Tut = true;
         }
-        Re();
         if (Gecersiz == flag && Tut == flag)
         {
             Gunes = GameObject.Find("Gunes").transform;
@@ -58,6 +57,7 @@ public class LevelDeger : MonoBehaviour
             Tuto.active = true;
             Time.timeScale = 0;
         }
+        Re();
     }
 
     public virtual void Update()
@@ -70,6 +70,7 @@ public class LevelDeger : MonoBehaviour
         Load = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(3);
         Time.timeScale = 0;
         AnaKontrol.active = false;
+        Re();
     }
 
     public virtual void OnMouseDown()

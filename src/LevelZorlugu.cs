@@ -71,11 +71,11 @@ public class LevelZorlugu : MonoBehaviour
                 {
                     imkansiz = true;
                 }
-                if (Ates.Mermi > GMemi)
+                if (Ates.Mermi > KSayi)
                 {
                     imkansiz = false;
                 }
-                if (Ates.Mermi == GMemi)
+                if (Ates.Mermi == KSayi)
                 {
                     imkansiz = false;
                 }

@@ -68,7 +68,7 @@ public class SiraylaKalk : MonoBehaviour
         }
         print(RuntimeServices.op_Addition("Level : ", Level));
         this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
-        if (!(this.Saniye >= 5))
+        if (!(this.Saniye >= 5) && ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).renderer.material.color != Color.red)
         {
             this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).renderer.material.color = Color.red;
             SesCikar();

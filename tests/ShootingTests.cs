@@ -76,6 +76,13 @@ public class ShootingTests : Sahne
 		Assert.Equal(315.5f, Bakis.y, 2);
 		Run(3 / 30.0);
 		Assert.Equal(315.75f, Bakis.y, 2);
+
+		// On a 2048x1200 screen the knob is drawn where its touch area is: 307, 892 size 128 in pixels.
+		Host.Reset();
+		(Screen.width, Screen.height) = (2048, 1200);
+		Kontrol(false).joystickTexture = new Texture2D(1, 1);
+		Host.Frame();
+		Assert.Contains("DrawTexture (x:153.50, y:446.00, width:64.00, height:64.00) 1x1", Host.Gui);
 	}
 
 	[Fact]
@@ -136,6 +143,17 @@ public class ShootingTests : Sahne
 		Assert.Equal(3, PlayerPrefs.GetInt("Etap"));
 		Assert.Contains("Label (x:770.00, y:425.00, width:50.00, height:50.00) 2", Host.Gui);
 		Assert.Contains(Host.Gui, g => g.EndsWith("Difficulty : Easy"));
+
+		// Space at step 2 ends the tutorial the same way and saves it.
+		Host.Reset();
+		PlayerPrefs.SetInt("Etap", 2);
+		Ates.Mermi = 0;
+		k = Kontrol(true);
+		Input.SetKey(KeyCode.Space, true);
+		Host.Frame();
+		Assert.False(k.Tuto);
+		Assert.Equal(2, Ates.Mermi);
+		Assert.Equal(3, PlayerPrefs.GetInt("Etap"));
 	}
 
 	Ates Silah(int mermi, bool sagaAl = false)
@@ -300,6 +318,20 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
+	public void J15_BottleOptionsGoOnceThereIsABulletABottle()
+	{
+		FPC();
+		PlayerPrefs.SetInt("mermi", 2);
+		(LevelZorlugu.GMemi, LevelZorlugu.KSayi, LevelZorlugu.KontrolEt, LevelZorlugu.imkansiz) = (4, 3, false, false);
+		Add<LevelZorlugu>("Zorluk", z => z.Sise = true);
+		Run(1.1);
+		Assert.True(On(F + 9));
+		Ates.Mermi = 3;
+		Run(1.1);
+		Assert.False(On(F + 9));
+	}
+
+	[Fact]
 	public void J15_TicketSkipsTheLevel()
 	{
 		PlayerPrefs.SetInt("ticket", 1);
@@ -407,6 +439,7 @@ public class ShootingTests : Sahne
 		Run(5);
 		Assert.True(On(F + 1));
 		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(new[] { "warn" }, Host.Find("First Person Controller").audio.played);
 	}
 
 	void Dart(float saniye)
@@ -488,6 +521,25 @@ public class ShootingTests : Sahne
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(On("AnaKontrol"));
 		Assert.False(On(F + 2));
+
+		// The first level's tutorial pauses until a press, also one held from the start.
+		AsilDeger.Deger = 0;
+		foreach (var basili in new[] { false, true })
+		{
+			Host.Reset();
+			FPC();
+			Go("Gunes");
+			Input.SetMouse(500, 300, basili);
+			Add<LevelDeger>("Tuto/Tamam", l => (l.Gecersiz, l.Tuto, l.AnaKontrol) = (true, T("Tuto"), T("AnaKontrol")));
+			Run(0.1);
+			Assert.Equal(basili, !On("Tuto") && On("Gunes"));
+			Assert.Equal(basili ? 1 : 0, Time.timeScale);
+			Input.SetMouse(500, 300, true);
+			Host.Frame();
+			Assert.False(On("Tuto"));
+			Assert.True(On("Gunes"));
+			Assert.Equal(1, Time.timeScale);
+		}
 	}
 
 	[Fact]
