@@ -59,7 +59,7 @@ public class ReklamGosterecuk : MonoBehaviour
 			{
 				RReklam();
 			}
-			if (Lele == flag)
+			if (Lele == flag && !((global::UnityEngine.Component)rObje1).active)
 			{
 				((global::UnityEngine.MonoBehaviour)this).StartCoroutine(Lelele());
 			}
@@ -113,7 +113,7 @@ public class ReklamGosterecuk : MonoBehaviour
 	public IEnumerator Lelele()
 	{
 		((global::UnityEngine.Component)rObje1).active = true;
-		yield return new WaitForSeconds(0.0001f);
+		yield return new WaitForSeconds(0.5f);
 		Lele = false;
 	}
 

@@ -17,7 +17,7 @@ public class WatchAds : MonoBehaviour
     public void OnMouseDown()
     {
         bool x = true;
-        if (DailyREW.RIHakki>0)
+        if (DailyREW.RIHakki>0 && !Bull2)
         {
             if (Tick == x)
             {
@@ -39,6 +39,7 @@ public class WatchAds : MonoBehaviour
             }
             DailyREW.RIHakki--;
             PlayerPrefs.SetInt("RIH", DailyREW.RIHakki);
+            return;
         }
 
         if (Bull2 == x)
@@ -56,7 +57,7 @@ public class WatchAds : MonoBehaviour
 
         }
 
-        if (DailyREW.RIHakki == 0)
+        if (DailyREW.RIHakki == 0 && !Bull2)
         {
             if (DilHerZaman.Dil == 0)
                 Mesaj.GetComponent<TextMesh>().text = "You can watch up to 2 ads per day.";
@@ -88,9 +89,9 @@ public class WatchAds : MonoBehaviour
             Mesaj.GetComponent<TextMesh>().text = "You have +1 'Ticket'";
         if (DilHerZaman.Dil == 1)
             Mesaj.GetComponent<TextMesh>().text = "+1 'Ticket' Kazandin";
-        StartCoroutine(MesajGoster());
         ParaVeTicket.Ticket += 1;
         PlayerPrefs.SetInt("ticket", ParaVeTicket.Ticket);
+        yield return StartCoroutine(MesajGoster());
         gameObject.active = false;
     }
     public System.Collections.IEnumerator UGPVer()
@@ -100,9 +101,9 @@ public class WatchAds : MonoBehaviour
             Mesaj.GetComponent<TextMesh>().text = "You have +100 'UGP'";
         if (DilHerZaman.Dil == 1)
             Mesaj.GetComponent<TextMesh>().text = "+100 'UGP' Kazandin";
-        StartCoroutine(MesajGoster());
         ParaVeTicket.UGM += 100;
         PlayerPrefs.SetInt("ugm", ParaVeTicket.UGM);
+        yield return StartCoroutine(MesajGoster());
         gameObject.active = false;
     }
     public System.Collections.IEnumerator BullVer()
@@ -112,9 +113,9 @@ public class WatchAds : MonoBehaviour
             Mesaj.GetComponent<TextMesh>().text = "You have +1 Bullet";
         if (DilHerZaman.Dil == 1)
             Mesaj.GetComponent<TextMesh>().text = "+1 Mermi Kazandin";
-        StartCoroutine(MesajGoster());
         Ates.Mermi++;
         PlayerPrefs.SetInt("mermi", Ates.Mermi);
+        yield return StartCoroutine(MesajGoster());
         gameObject.active = false;
     }
     public void BullVer2()

@@ -262,9 +262,11 @@ public class MenuTests : Sahne
 		Run(5.1);
 		Assert.Equal(2, PlayerPrefs.GetInt("ticket"));
 		Assert.Equal("You have +1 'Ticket'", Text("Messag/a/Mesaj"));
-		Assert.False(On("Tick"));
+		Run(2);
+		Assert.False(On("Tick") || On("Messag"));
 
 		Click("UGPP");
+		Assert.False(On("Messag"));
 		Run(5.1);
 		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
 		Assert.Equal(0, PlayerPrefs.GetInt("RIH"));
@@ -288,14 +290,16 @@ public class MenuTests : Sahne
 		Click("Bull2");
 		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
 		Assert.Equal(6, PlayerPrefs.GetInt("mermi"));
-		Run(0.1);
-		Click("Bull2");
-		Assert.Equal("You not enough 'UGP'.", Text("Messag/a/Mesaj"));
-		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
+		Assert.Equal(5, PlayerPrefs.GetInt("RIH"));
 		Click("Bull");
 		Run(5.1);
 		Assert.Equal(7, PlayerPrefs.GetInt("mermi"));
 		Assert.Equal("You have +1 Bullet", Text("Messag/a/Mesaj"));
+		PlayerPrefs.SetInt("RIH", 0);
+		Run(0.1);
+		Click("Bull2");
+		Assert.Equal("You not enough 'UGP'.", Text("Messag/a/Mesaj"));
+		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
 	}
 
 	void Gunluk()
@@ -369,7 +373,10 @@ public class MenuTests : Sahne
 		Assert.True(On("Panel"));
 		Assert.True(frames >= 15);
 		Assert.Equal(0.5f, r.saniye, 3);
-		Run(0.6);
+		r.saniye = 5;
+		Run(0.3);
+		Assert.True(On("Panel"));
+		Run(0.3);
 		Assert.False(On("Panel"));
 
 		ReklamGosterecuk.ReklamGetir = true;
