@@ -46,7 +46,7 @@ public class WatchAds : MonoBehaviour
         {
             if (ParaVeTicket.UGM >= 500)
                 BullVer2();
-            if (ParaVeTicket.UGM < 500)
+            else
             {
                 if (DilHerZaman.Dil == 0)
                     Mesaj.GetComponent<TextMesh>().text = "You not enough 'UGP'.";

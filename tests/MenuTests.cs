@@ -291,6 +291,7 @@ public class MenuTests : Sahne
 		Assert.Equal(100, PlayerPrefs.GetInt("ugm"));
 		Assert.Equal(6, PlayerPrefs.GetInt("mermi"));
 		Assert.Equal(5, PlayerPrefs.GetInt("RIH"));
+		Assert.Equal("You have +1 Bullet", Text("Messag/a/Mesaj"));
 		Click("Bull");
 		Run(5.1);
 		Assert.Equal(7, PlayerPrefs.GetInt("mermi"));
