@@ -47,12 +47,12 @@ public class Atesleme1 : MonoBehaviour
 		if(Menu.active == true){
 			KMenu.active = false;
 		}
-		((TextMesh)Puan1.GetComponent(typeof(TextMesh))).text = string.Empty + P1.ToString("0");
-		((TextMesh)Puan2.GetComponent(typeof(TextMesh))).text = string.Empty + P2.ToString("0");
+		Puan1.GetComponent<TextMesh>().text = string.Empty + P1.ToString("0");
+		Puan2.GetComponent<TextMesh>().text = string.Empty + P2.ToString("0");
 		
 		if(GercekSaniye.GSaniye < 0){
 			if(!TersineDondu){
-				((TextMesh)Yazi2.GetComponent(typeof(TextMesh))).color = Color.white;
+				Yazi2.GetComponent<TextMesh>().color = Color.white;
 				
 				
 				Puan = 0;
@@ -87,7 +87,7 @@ public class Atesleme1 : MonoBehaviour
 			ToplamSaniye = 0;
 		}
 		
-		((TextMesh)Yazi2.GetComponent(typeof(TextMesh))).text = string.Empty + ToplamSaniye.ToString("n2");
+		Yazi2.GetComponent<TextMesh>().text = string.Empty + ToplamSaniye.ToString("n2");
 		
 		if(Input.GetMouseButton(0)){
 			if(!BasmaIptal){
@@ -150,7 +150,7 @@ public class Atesleme1 : MonoBehaviour
 				
 			}
 		}else {Basiliyo = false;Yazi.active = false;Yazi3.active = false;
-			if(((TextMesh)Yazi2.GetComponent(typeof(TextMesh))).color != Color.green && ToplamSaniye > 0 ){
+			if(Yazi2.GetComponent<TextMesh>().color != Color.green && ToplamSaniye > 0 ){
 			
 					
 				ToplamSaniye -= Saniye2;
@@ -165,7 +165,7 @@ public class Atesleme1 : MonoBehaviour
 				Time.timeScale = 0;
 				Menu.active = true;
 			}
-			if(((TextMesh)Yazi2.GetComponent(typeof(TextMesh))).color == Color.green)
+			if(Yazi2.GetComponent<TextMesh>().color == Color.green)
 			if(TersineDondu == true){
 					
 				if(BirBasti == true){

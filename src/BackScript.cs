@@ -23,14 +23,13 @@ public class BackScript : MonoBehaviour
 	public void OnMouseUp()
 	{
 		bool flag = true;
-		((global::UnityEngine.Component)Kapatilacak).active = false;
+		Kapatilacak.active = false;
 		Time.timeScale = 1f;
-		((global::UnityEngine.Component)Acilacak).active = true;
+		Acilacak.active = true;
 		if (BaskaVarmi == flag)
 		{
-			((global::UnityEngine.Component)Acilacak2).active = true;
+			Acilacak2.active = true;
 		}
-		return;
 	}
 
 	public void Main()

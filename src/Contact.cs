@@ -29,7 +29,6 @@ public class Contact : MonoBehaviour
 		{
 			Application.OpenURL("https://video.example/user/partner-channel");
 		}
-		return;
 	}
 
 	public void Main()

@@ -52,7 +52,6 @@ public class DailyREW : MonoBehaviour
 		{
 			StartCoroutine(Le());
 		}
-		return;
 	}
 
 	public IEnumerator Le()
@@ -105,7 +104,7 @@ public class DailyREW : MonoBehaviour
 	{
 		Day++;
 		PlayerPrefs.SetInt("Dayy", Day);
-		((global::UnityEngine.Component)RewardSystem).active = true;
+		RewardSystem.active = true;
 		OncekiZaman = NormalZaman;
 		PlayerPrefs.SetInt("Zaman", OncekiZaman);
 		SimdikiTarih = DateTime.Now.ToString("dd:MM:yy");

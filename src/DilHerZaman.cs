@@ -28,24 +28,22 @@ public class DilHerZaman : MonoBehaviour
 	public void Start()
 	{
 		Dil = PlayerPrefs.GetInt("Dilim");
-		return;
 	}
 
 	public void Update()
 	{
 		if (Dil == 1)
 		{
-			((global::UnityEngine.Component)Turkce).active = true;
-			((global::UnityEngine.Component)ing).active = false;
+			Turkce.active = true;
+			ing.active = false;
 			PlayerPrefs.SetInt("Dilim", Dil);
 		}
 		if (Dil == 0)
 		{
-			((global::UnityEngine.Component)Turkce).active = false;
-			((global::UnityEngine.Component)ing).active = true;
+			Turkce.active = false;
+			ing.active = true;
 			PlayerPrefs.SetInt("Dilim", Dil);
 		}
-		return;
 	}
 
 	public void Main()

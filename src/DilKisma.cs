@@ -34,15 +34,14 @@ public class DilKisma : MonoBehaviour
 		print(RuntimeServices.op_Addition("Dil2 : ", (object)DilHerZaman.Dil));
 		if (DilHerZaman.Dil == 1)
 		{
-			((global::UnityEngine.Component)tr).active = true;
-			((global::UnityEngine.Component)eng).active = false;
+			tr.active = true;
+			eng.active = false;
 		}
 		if (DilHerZaman.Dil == 0)
 		{
-			((global::UnityEngine.Component)eng).active = true;
-			((global::UnityEngine.Component)tr).active = false;
+			eng.active = true;
+			tr.active = false;
 		}
-		return;
 	}
 
 	public void OnMouseDown()
@@ -53,18 +52,17 @@ public class DilKisma : MonoBehaviour
 		if (Eng == flag)
 		{
 			DilHerZaman.Dil = 1;
-			((global::UnityEngine.Component)tr).active = true;
-			((global::UnityEngine.Component)eng).active = false;
+			tr.active = true;
+			eng.active = false;
 			PlayerPrefs.SetInt("Dilim", DilHerZaman.Dil);
 		}
 		if (Tr == flag)
 		{
 			DilHerZaman.Dil = 0;
-			((global::UnityEngine.Component)eng).active = true;
-			((global::UnityEngine.Component)tr).active = false;
+			eng.active = true;
+			tr.active = false;
 			PlayerPrefs.SetInt("Dilim", DilHerZaman.Dil);
 		}
-		return;
 	}
 
 	public void Degisme()

@@ -16,18 +16,16 @@ public class Dolcak : MonoBehaviour
 	{
 		if (hit.tag == "Karakter")
 		{
-			((global::UnityEngine.Object)((global::UnityEngine.Component)this).gameObject).name = "Doldu";
+			gameObject.name = "Doldu";
 		}
-		return;
 	}
 
 	public void OnTriggerExit(Collider hit)
 	{
 		if (hit.tag == "Karakter")
 		{
-			((global::UnityEngine.Object)((global::UnityEngine.Component)this).gameObject).name = "Dusman";
+			gameObject.name = "Dusman";
 		}
-		return;
 	}
 
 	public void Main()

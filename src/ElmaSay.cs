@@ -37,7 +37,7 @@ public class ElmaSay : MonoBehaviour
         {
             Saniye -= 1 * Time.deltaTime;
         }
-        this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
         ElmaSayisi = UnityScript.Lang.Extensions.get_length(GameObject.FindGameObjectsWithTag("Elma"));
         LevelZorlugu.GMemi = ElmaSayisi + 1;
         if (ElmaSayisi < 1)

@@ -22,7 +22,7 @@ public class IyilereSaldir : MonoBehaviour
     {
         DusmanBul = true;
         Dusman = GameObject.Find("Asker1").transform;
-        ((Component) Dusman).gameObject.name = "IDoldu";
+        Dusman.gameObject.name = "IDoldu";
     }
 
     public virtual void Update()
@@ -34,19 +34,19 @@ public class IyilereSaldir : MonoBehaviour
         }
         if (NavEt == flag)
         {
-            NavMeshAgent navMeshAgent = ((Component) this).GetComponent<NavMeshAgent>();
+            NavMeshAgent navMeshAgent = GetComponent<NavMeshAgent>();
             navMeshAgent.destination = Dusman.position;
         }
         if (!NavEt)
         {
-            ((Behaviour) ((Component) this).gameObject.GetComponent<NavMeshAgent>()).enabled = false;
+            gameObject.GetComponent<NavMeshAgent>().enabled = false;
         }
     }
 
     public virtual void Dusmann()
     {
         bool flag = true;
-        Mesafe = Vector3.Distance(((Component) this).transform.position, ((Component) Dusman).transform.position);
+        Mesafe = Vector3.Distance(transform.position, Dusman.transform.position);
         if (!(Mesafe >= 10))
         {
             Saldir = true;
@@ -59,17 +59,17 @@ public class IyilereSaldir : MonoBehaviour
         if (!Yuru)
         {
             NavEt = false;
-            ((Component) ((Component) this).transform).animation.Play("Ksaldiri");
+            transform.animation.Play("Ksaldiri");
         }
         if (Yuru == flag)
         {
             NavEt = true;
-            ((Component) ((Component) this).transform).animation.Play("Yurunme");
-            ((Component) this).transform.LookAt(Dusman);
-            float num = ((Component) this).transform.eulerAngles.y + 11;
-            Vector3 rotation = ((Component) this).transform.eulerAngles;
+            transform.animation.Play("Yurunme");
+            transform.LookAt(Dusman);
+            float num = transform.eulerAngles.y + 11;
+            Vector3 rotation = transform.eulerAngles;
             rotation.y = num;
-            ((Component) this).transform.eulerAngles = rotation;
+            transform.eulerAngles = rotation;
             NavEt = true;
         }
     }

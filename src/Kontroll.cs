@@ -185,20 +185,20 @@ public class Kontroll : MonoBehaviour
 	{
 		if (!dinamikKonumlandir)
 		{
-			int ebat = default(int);
-			int yaricap = default(int);
+			int ebat;
+			int yaricap;
 			if (yuzdeSistemiKullanEbat)
 			{
 				if (yuzdeEbatYatayMi)
 				{
 					// Example: a 1280-pixel-wide screen at 15 percent gives ebat = 192.
-					ebat = (int)((float)Screen.width * joystickEbatYuzde / 100f);
-					yaricap = (int)((float)Screen.width * hareketAlaniYaricapYuzde / 100f);
+					ebat = (int)(Screen.width * joystickEbatYuzde / 100f);
+					yaricap = (int)(Screen.width * hareketAlaniYaricapYuzde / 100f);
 				}
 				else
 				{
-					ebat = (int)((float)Screen.height * joystickEbatYuzde / 100f);
-					yaricap = (int)((float)Screen.height * hareketAlaniYaricapYuzde / 100f);
+					ebat = (int)(Screen.height * joystickEbatYuzde / 100f);
+					yaricap = (int)(Screen.height * hareketAlaniYaricapYuzde / 100f);
 				}
 			}
 			else
@@ -206,12 +206,12 @@ public class Kontroll : MonoBehaviour
 				ebat = joystickEbat;
 				yaricap = hareketAlaniYaricap;
 			}
-			int yatayBosluk = default(int);
-			int dikeyBosluk = default(int);
+			int yatayBosluk;
+			int dikeyBosluk;
 			if (yuzdeSistemiKullanUzaklik)
 			{
-				yatayBosluk = (int)((float)Screen.width * yatayBoslukYuzde / 100f);
-				dikeyBosluk = (int)((float)Screen.height * dikeyBoslukYuzde / 100f);
+				yatayBosluk = (int)(Screen.width * yatayBoslukYuzde / 100f);
+				dikeyBosluk = (int)(Screen.height * dikeyBoslukYuzde / 100f);
 			}
 			else
 			{
@@ -240,7 +240,7 @@ public class Kontroll : MonoBehaviour
 			joystickGorunumRect = joystickRect;
 			// ebat is halved in integer division, so an odd size puts the centre half a pixel up
 			// and to the left.
-			merkezNoktasi = new Vector2(joystickRect.x + (float)(ebat / 2), joystickRect.y + (float)(ebat / 2));
+			merkezNoktasi = new Vector2(joystickRect.x + ebat / 2, joystickRect.y + ebat / 2);
 			joystickEbatUsage = ebat;
 			hareketAlaniYaricapUsage = yaricap;
 		}
@@ -270,8 +270,8 @@ public class Kontroll : MonoBehaviour
 		byaziRect = new Rect(770f, 425f, 50f, 50f);
 		pauseRect = new Rect(15f, 15f, 100f, 100f);
 		Transform transform = GameObject.Find("First Person Controller").transform.GetChild(0);
-		rx = (float)Screen.width / 1024f;
-		ry = (float)Screen.height / 600f;
+		rx = Screen.width / 1024f;
+		ry = Screen.height / 600f;
 		if (!(Hiz > 0.2f))
 		{
 			Hiz = (int)minHiz;
@@ -301,9 +301,9 @@ public class Kontroll : MonoBehaviour
 		// Etap.
 		if (Input.GetKey(KeyCode.Space) && !(ASaniye > 0f))
 		{
-			global::Ates.SagaAl = true;
+			Ates.SagaAl = true;
 			Etap = Etap + 1;
-			global::Ates.Atesle = true;
+			Ates.Atesle = true;
 			ASaniye = 1f;
 		}
 		// Euler angles read back in the 0 to 360 range. A value just past a limit is pulled back
@@ -373,9 +373,9 @@ public class Kontroll : MonoBehaviour
 						parmakId = touches[i].fingerId;
 						dokunuldu = true;
 						// Centres the new joystick on the touch point.
-						joystickRect = new Rect(touches[i].position.x - (float)(joystickEbatUsage / 2), Screen.height - touches[i].position.y - (float)(joystickEbatUsage / 2), joystickEbatUsage, joystickEbatUsage);
+						joystickRect = new Rect(touches[i].position.x - joystickEbatUsage / 2, Screen.height - touches[i].position.y - joystickEbatUsage / 2, joystickEbatUsage, joystickEbatUsage);
 						joystickGorunumRect = joystickRect;
-						merkezNoktasi = new Vector2(touches[i].position.x, joystickRect.y + (float)(joystickEbatUsage / 2));
+						merkezNoktasi = new Vector2(touches[i].position.x, joystickRect.y + joystickEbatUsage / 2);
 					}
 				}
 				else if (joystickRect.Contains(new Vector2(touches[i].position.x, Screen.height - touches[i].position.y)))
@@ -387,34 +387,34 @@ public class Kontroll : MonoBehaviour
 					dokunuldu = true;
 				}
 			}
-			else if (atesRect.Contains(new Vector2(touches[i].position.x / rx, ((float)Screen.height - touches[i].position.y) / ry)))
+			else if (atesRect.Contains(new Vector2(touches[i].position.x / rx, (Screen.height - touches[i].position.y) / ry)))
 			{
 				// The fire button is ignored while the tutorial runs and during the cooldown.
 				if (!Tuto && !(ASaniye > 0f))
 				{
-					global::Ates.SagaAl = true;
-					global::Ates.Atesle = true;
+					Ates.SagaAl = true;
+					Ates.Atesle = true;
 					ASaniye = 1f;
 				}
 			}
-			else if (pauseRect.Contains(new Vector2(touches[i].position.x / rx, ((float)Screen.height - touches[i].position.y) / ry)))
+			else if (pauseRect.Contains(new Vector2(touches[i].position.x / rx, (Screen.height - touches[i].position.y) / ry)))
 			{
 				// Pausing shows the chosen menu and deactivates this object, which stops its
 				// Update and OnGUI until something reactivates it.
 				if (!DMenu)
 				{
-					((Component)Menu).active = true;
+					Menu.active = true;
 				}
 				else
 				{
 					PMenu.active = true;
 				}
-				((Component)this).gameObject.active = false;
+				gameObject.active = false;
 			}
 			// Lifting a finger inside the fire button clears Ates.Atesle.
-			if (touches[i].phase == TouchPhase.Ended && atesRect.Contains(new Vector2(touches[i].position.x / rx, ((float)Screen.height - touches[i].position.y) / ry)))
+			if (touches[i].phase == TouchPhase.Ended && atesRect.Contains(new Vector2(touches[i].position.x / rx, (Screen.height - touches[i].position.y) / ry)))
 			{
-				global::Ates.Atesle = false;
+				Ates.Atesle = false;
 			}
 			// Every finger lift advances Etap, which is how each tutorial tip is dismissed. An
 			// ending touch never counts as the joystick finger, so lifting it leaves dokunuldu
@@ -459,15 +459,15 @@ public class Kontroll : MonoBehaviour
 		}
 		else
 		{
-			pozisyon.y = (float)Screen.height - pozisyon.y;
+			pozisyon.y = Screen.height - pozisyon.y;
 		}
 		if (hareketEkseni == HareketModu.SadeceY)
 		{
 			pozisyon.x = merkezNoktasi.x;
 		}
-		joystickGorunumRect.x = pozisyon.x - (float)(joystickEbatUsage / 2);
-		joystickGorunumRect.y = pozisyon.y - (float)(joystickEbatUsage / 2);
-		sonuc = new Vector2((pozisyon.x - merkezNoktasi.x) / (float)hareketAlaniYaricapUsage, (0f - (pozisyon.y - merkezNoktasi.y)) / (float)hareketAlaniYaricapUsage);
+		joystickGorunumRect.x = pozisyon.x - joystickEbatUsage / 2;
+		joystickGorunumRect.y = pozisyon.y - joystickEbatUsage / 2;
+		sonuc = new Vector2((pozisyon.x - merkezNoktasi.x) / hareketAlaniYaricapUsage, (0f - (pozisyon.y - merkezNoktasi.y)) / hareketAlaniYaricapUsage);
 	}
 
 	/// <summary>
@@ -480,11 +480,11 @@ public class Kontroll : MonoBehaviour
 		bool result;
 		if (id != 0)
 		{
-			result = id == 1 && pozisyon.x > (float)(Screen.width / 2);
+			result = id == 1 && pozisyon.x > Screen.width / 2;
 		}
 		else
 		{
-			result = pozisyon.x < (float)(Screen.width / 2);
+			result = pozisyon.x < Screen.width / 2;
 		}
 		return result;
 	}
@@ -555,7 +555,7 @@ public class Kontroll : MonoBehaviour
 			// the tutorial off on later runs.
 			if (Etap == 3)
 			{
-				global::Ates.Mermi = 2;
+				Ates.Mermi = 2;
 				Tuto = false;
 				PlayerPrefs.SetInt("Etap", Etap);
 			}
@@ -565,7 +565,7 @@ public class Kontroll : MonoBehaviour
 		if (!Tuto)
 		{
 			GUI.skin.font = YaziTipi;
-			GUI.Label(byaziRect, string.Empty + global::Ates.Mermi);
+			GUI.Label(byaziRect, string.Empty + Ates.Mermi);
 			GUI.DrawTexture(new Rect(joystickGorunumRect.x / rx, joystickGorunumRect.y / ry, joystickGorunumRect.width / rx, joystickGorunumRect.height / ry), joystickTexture);
 			GUI.DrawTexture(atesRect, atesTexture);
 			GUI.DrawTexture(pauseRect, pauseTexture);

@@ -14,11 +14,11 @@ public class OtoAim : MonoBehaviour
         float num = Vector3.Dot(Silah.transform.forward, vector);
         if (!(num <= 3.658f))
         {
-            ((Component) this).transform.LookAt(Sises);
-            float num2 = ((Component) this).transform.rotation.y - 0.01f;
-            Quaternion rotation = ((Component) this).transform.rotation;
+            transform.LookAt(Sises);
+            float num2 = transform.rotation.y - 0.01f;
+            Quaternion rotation = transform.rotation;
             rotation.y = num2;
-            ((Component) this).transform.rotation = rotation;
+            transform.rotation = rotation;
         }
     }
 

@@ -39,9 +39,8 @@ public class OylesineAD : MonoBehaviour
 		}
 		if (Lele == flag)
 		{
-			((global::UnityEngine.MonoBehaviour)this).StartCoroutine(Lelele());
+			StartCoroutine(Lelele());
 		}
-		return;
 	}
 
 	public void Reklam()
@@ -49,9 +48,8 @@ public class OylesineAD : MonoBehaviour
 		// Integer Random.Range leaves out its upper bound, so Deger is 1, 2 or 3.
 		Deger = UnityEngine.Random.Range(1, 4);
 		Lelek();
-		print((object)Deger);
+		print(Deger);
 		RGetir = false;
-		return;
 	}
 
 	public void Lelek()
@@ -61,12 +59,11 @@ public class OylesineAD : MonoBehaviour
 			Lele = true;
 			RGetir = false;
 		}
-		return;
 	}
 
 	public IEnumerator Lelele()
 	{
-		((global::UnityEngine.Component)rObje1).active = true;
+		rObje1.active = true;
 		yield return new WaitForSeconds(1E-08f);
 		Lelel();
 		Lele = false;
@@ -74,8 +71,7 @@ public class OylesineAD : MonoBehaviour
 
 	public void Lelel()
 	{
-		((global::UnityEngine.Component)rObje1).active = false;
-		return;
+		rObje1.active = false;
 	}
 
 	public void Main()

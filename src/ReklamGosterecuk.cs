@@ -42,7 +42,6 @@ public class ReklamGosterecuk : MonoBehaviour
 	{
 		// Keeps the inspector value so that every countdown restarts from the same length.
 		BastakiSaniye = saniye;
-		return;
 	}
 
 	public void Update()
@@ -59,31 +58,29 @@ public class ReklamGosterecuk : MonoBehaviour
 			{
 				RReklam();
 			}
-			if (Lele == flag && !((global::UnityEngine.Component)rObje1).active)
+			if (Lele == flag && !rObje1.active)
 			{
-				((global::UnityEngine.MonoBehaviour)this).StartCoroutine(Lelele());
+				StartCoroutine(Lelele());
 			}
 			if (!Lele)
 			{
-				((global::UnityEngine.Component)rObje1).active = false;
+				rObje1.active = false;
 			}
 		}
 		if (Diger == flag && ReklamGetir == flag)
 		{
 			OylesineAD.RGetir = true;
 		}
-		return;
 	}
 
 	public void RReklam()
 	{
 		Deger2 = UnityEngine.Random.Range(1, 3);
-		print((object)Deger2);
+		print(Deger2);
 		DGoster();
 		saniye = BastakiSaniye;
 		DReklam = false;
 		DReklam = false;
-		return;
 	}
 
 	public void DGoster()
@@ -97,22 +94,21 @@ public class ReklamGosterecuk : MonoBehaviour
 			Lele = true;
 			saniye = BastakiSaniye;
 			DReklam = false;
-			((global::UnityEngine.MonoBehaviour)this).StartCoroutine(Git());
+			StartCoroutine(Git());
 		}
-		return;
 	}
 
 	public IEnumerator Git()
 	{
 		yield return new WaitForSeconds(0.5f);
-		((global::UnityEngine.Component)rObje1).active = false;
+		rObje1.active = false;
 		ReklamGetir = false;
 		DReklam = false;
 	}
 
 	public IEnumerator Lelele()
 	{
-		((global::UnityEngine.Component)rObje1).active = true;
+		rObje1.active = true;
 		yield return new WaitForSeconds(0.5f);
 		Lele = false;
 	}

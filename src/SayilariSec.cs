@@ -75,13 +75,13 @@ public class SayilariSec : MonoBehaviour
         {
             SayiSec();
         }
-        ((TextMesh) ((Component) SolYazi).GetComponent(typeof (TextMesh))).text =
+        SolYazi.GetComponent<TextMesh>().text =
             RuntimeServices.op_Addition(string.Empty, SolDeger);
-        ((TextMesh) ((Component) SolYazi2).GetComponent(typeof (TextMesh))).text =
+        SolYazi2.GetComponent<TextMesh>().text =
             RuntimeServices.op_Addition(string.Empty, SolDeger2);
-        ((TextMesh) ((Component) SagYazi).GetComponent(typeof (TextMesh))).text =
+        SagYazi.GetComponent<TextMesh>().text =
             RuntimeServices.op_Addition(string.Empty, SagDeger);
-        ((TextMesh) ((Component) SagYazi2).GetComponent(typeof (TextMesh))).text =
+        SagYazi2.GetComponent<TextMesh>().text =
             RuntimeServices.op_Addition(string.Empty, SagDeger2);
     }
 
@@ -103,7 +103,7 @@ public class SayilariSec : MonoBehaviour
             SolDeger = UnityEngine.Random.RandomRange(0, 101);
             SagDeger = UnityEngine.Random.RandomRange(0, 50);
             SagDeger2 = UnityEngine.Random.RandomRange(0, 50);
-            ((Component) SagYazi2).active = true;
+            SagYazi2.active = true;
             if (SolDeger == SagDeger + SagDeger2)
             {
                 SolDeger = UnityEngine.Random.RandomRange(0, 101);
@@ -116,8 +116,8 @@ public class SayilariSec : MonoBehaviour
             SolDeger2 = UnityEngine.Random.RandomRange(0, 70);
             SagDeger = UnityEngine.Random.RandomRange(0, 101);
             SagDeger2 = UnityEngine.Random.RandomRange(0, 70);
-            ((Component) SagYazi2).active = true;
-            ((Component) SolYazi2).active = true;
+            SagYazi2.active = true;
+            SolYazi2.active = true;
             if (SolDeger + SolDeger2 == SagDeger + SagDeger2)
             {
                 SolDeger = UnityEngine.Random.RandomRange(0, 101);

@@ -39,13 +39,12 @@ public class SelectREW : MonoBehaviour
 		D = DailyREW.Day;
 		if (DilHerZaman.Dil == 0)
 		{
-			((TextMesh)((global::UnityEngine.Component)DayYazi).GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.op_Addition("Day : ", (object)D);
+			DayYazi.GetComponent<TextMesh>().text = (string)RuntimeServices.op_Addition("Day : ", (object)D);
 		}
 		if (DilHerZaman.Dil == 1)
 		{
-			((TextMesh)((global::UnityEngine.Component)DayYazi).GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.op_Addition("Gun : ", (object)D);
+			DayYazi.GetComponent<TextMesh>().text = (string)RuntimeServices.op_Addition("Gun : ", (object)D);
 		}
-		return;
 	}
 
 	public void Update()
@@ -58,8 +57,7 @@ public class SelectREW : MonoBehaviour
 			DD = 0;
 			PlayerPrefs.SetInt("DDD", DD);
 		}
-		((TextMesh)((global::UnityEngine.Component)RewardText).GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.op_Addition(string.Empty, (object)DayReward[D - 1]);
-		return;
+		RewardText.GetComponent<TextMesh>().text = (string)RuntimeServices.op_Addition(string.Empty, (object)DayReward[D - 1]);
 	}
 
 	public void OnMouseDown()
@@ -74,14 +72,13 @@ public class SelectREW : MonoBehaviour
 			PlayerPrefs.SetInt("ticket", ParaVeTicket.Ticket);
 			DailyREW.RIHakki = 2;
 			PlayerPrefs.SetInt("RIH", DailyREW.RIHakki);
-			((global::UnityEngine.Component)DailyRewardMenu).active = false;
+			DailyRewardMenu.active = false;
 		}
 		if (Order == flag)
 		{
 			Reward = OrderReward;
-			((global::UnityEngine.Component)DailyRewardMenu).active = false;
+			DailyRewardMenu.active = false;
 		}
-		return;
 	}
 
 	public void OnMouseUp()

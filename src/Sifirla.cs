@@ -18,8 +18,8 @@ public class Sifirla : MonoBehaviour {
 	IEnumerator Sifir () {
 		OnayliYokol.Yokol=true;
 		
-		((TickYerlestir)transform.GetComponent(typeof(TickYerlestir))).enabled=true;
-		((TickYerlestir)transform.GetComponent(typeof(TickYerlestir))).Cevir=false;
+		transform.GetComponent<TickYerlestir>().enabled=true;
+		transform.GetComponent<TickYerlestir>().Cevir=false;
 		Ates.Mermi=2;
 		
 		yield return new WaitForSeconds(0.5f);

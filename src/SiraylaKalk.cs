@@ -67,10 +67,10 @@ public class SiraylaKalk : MonoBehaviour
             Saniye -= 1 * Time.deltaTime;
         }
         print(RuntimeServices.op_Addition("Level : ", Level));
-        this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
-        if (!(this.Saniye >= 5) && ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).renderer.material.color != Color.red)
+        this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        if (!(this.Saniye >= 5) && GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color != Color.red)
         {
-            this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).renderer.material.color = Color.red;
+            this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color = Color.red;
             SesCikar();
         }
         if (Level == 0 && Vur == 0 | Vur == 6 | Vur == 12 | Vur == 18)
@@ -111,10 +111,10 @@ public class SiraylaKalk : MonoBehaviour
 
     public virtual void Level1()
     {
-        ((Component) Hedef1).animation.Play("TahtaKalk");
+        Hedef1.animation.Play("TahtaKalk");
         if (Vur == 6 | Vur == 12 | Vur == 18)
         {
-            ((Component) Hedef5).animation.Play("Tahtain");
+            Hedef5.animation.Play("Tahtain");
         }
         Level++;
     }
@@ -123,41 +123,41 @@ public class SiraylaKalk : MonoBehaviour
     {
         if (!(Vur == 6) | !(Vur == 12) | !(Vur == 18))
         {
-            ((Component) Hedef1).animation.Play("Tahtain");
+            Hedef1.animation.Play("Tahtain");
         }
-        ((Component) Hedef2).animation.Play("TahtaKalk");
+        Hedef2.animation.Play("TahtaKalk");
         if (Vur == 6 | Vur == 12 | Vur == 18)
         {
-            ((Component) Hedef5).animation.Play("Tahtain");
+            Hedef5.animation.Play("Tahtain");
         }
         Level++;
     }
 
     public virtual void Level3()
     {
-        ((Component) Hedef2).animation.Play("Tahtain");
-        ((Component) Hedef3).animation.Play("TahtaKalk");
+        Hedef2.animation.Play("Tahtain");
+        Hedef3.animation.Play("TahtaKalk");
         Level++;
     }
 
     public virtual void Level4()
     {
-        ((Component) Hedef3).animation.Play("Tahtain");
-        ((Component) Hedef4).animation.Play("TahtaKalk");
+        Hedef3.animation.Play("Tahtain");
+        Hedef4.animation.Play("TahtaKalk");
         Level++;
     }
 
     public virtual void Level5()
     {
-        ((Component) Hedef4).animation.Play("Tahtain");
-        ((Component) Hedef2).animation.Play("TahtaKalk");
+        Hedef4.animation.Play("Tahtain");
+        Hedef2.animation.Play("TahtaKalk");
         Level++;
     }
 
     public virtual void Level6()
     {
-        ((Component) Hedef2).animation.Play("Tahtain");
-        ((Component) Hedef5).animation.Play("TahtaKalk");
+        Hedef2.animation.Play("Tahtain");
+        Hedef5.animation.Play("TahtaKalk");
         Level = 0;
     }
 

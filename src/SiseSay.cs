@@ -32,7 +32,7 @@ public class SiseSay : MonoBehaviour
         {
             Saniye -= 1 * Time.deltaTime;
         }
-        this.Yazi = ((TextMesh) GameObject.Find("SaniyeYazi").GetComponent(typeof (TextMesh))).text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
         SiseSayisi = Extensions.get_length(GameObject.FindGameObjectsWithTag("Sise"));
         LevelZorlugu.GMemi = SiseSayisi + 1;
         LevelZorlugu.KSayi = SiseSayisi;

@@ -112,7 +112,7 @@ public class Spawner : MonoBehaviour {
 			Deger=Random.RandomRange(1,4);
 			if(Deger==1)
 			{
-				((TextMesh)Yazi.GetComponent(typeof(TextMesh))).text="Yatay ' a Tıkla";
+				Yazi.GetComponent<TextMesh>().text="Yatay ' a Tıkla";
 				
 				Deger2=Random.RandomRange(1,3);
 				if(Deger2==1)
@@ -141,7 +141,7 @@ public class Spawner : MonoBehaviour {
 		if(Deger==2)
 		{
 			
-				((TextMesh)Yazi.GetComponent(typeof(TextMesh))).text="Dik ' e Tıkla";
+				Yazi.GetComponent<TextMesh>().text="Dik ' e Tıkla";
 				
 				Deger2=Random.RandomRange(1,3);
 				if(Deger2==1)
@@ -171,7 +171,7 @@ public class Spawner : MonoBehaviour {
 		if(Deger==3)
 		{
 				
-				((TextMesh)Yazi.GetComponent(typeof(TextMesh))).text="Nokta ' ya Tıkla";
+				Yazi.GetComponent<TextMesh>().text="Nokta ' ya Tıkla";
 				
 				Deger2=Random.RandomRange(1,3);
 				if(Deger2==1)

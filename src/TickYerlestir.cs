@@ -36,7 +36,7 @@ public class TickYerlestir : MonoBehaviour {
 		Ates.Mermi=PlayerPrefs.GetInt("mermi");
 		
 		Ates.Mermi+=Ates.KazanilanMermi;
-		((TextMesh)Yazi.GetComponent(typeof(TextMesh))).text="+"+Ates.KazanilanMermi;
+		Yazi.GetComponent<TextMesh>().text="+"+Ates.KazanilanMermi;
 		PlayerPrefs.SetInt("mermi",Ates.Mermi);
 		Kontrol.active=false;
 		Ates.KazanilanMermi=0;
@@ -46,7 +46,7 @@ public class TickYerlestir : MonoBehaviour {
 		bool evet=true;
 		
 		if(deger!=1)
-			((TickYerlestir)transform.GetComponent(typeof(TickYerlestir))).enabled=true;
+			transform.GetComponent<TickYerlestir>().enabled=true;
 		Transform Yazi =GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(8).GetChild(0);
 		Menu =GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(8);
 		if(Ates.Mermi==0)
@@ -63,16 +63,16 @@ public class TickYerlestir : MonoBehaviour {
 		
 		if(deger==0)
 		{
-			if(((TickYerlestir)es.GetComponent(typeof(TickYerlestir))).deger==0)
+			if(es.GetComponent<TickYerlestir>().deger==0)
 			{
 				deger=Random.RandomRange(0,3);
 				print("DEGER "+deger);
 				
 			}
-			if(((TickYerlestir)es.GetComponent(typeof(TickYerlestir))).deger==1)
+			if(es.GetComponent<TickYerlestir>().deger==1)
 			deger=2;
 			
-			if(((TickYerlestir)es.GetComponent(typeof(TickYerlestir))).deger==2)
+			if(es.GetComponent<TickYerlestir>().deger==2)
 			deger=1;
 		}
 		if(deger==1)
@@ -81,7 +81,7 @@ public class TickYerlestir : MonoBehaviour {
 			
 			Ates.KazanilanMermi++;
 			
-			((TickYerlestir)transform.GetComponent(typeof(TickYerlestir))).enabled=false;	
+			transform.GetComponent<TickYerlestir>().enabled=false;	
 			
 		}
 		if(deger==2)

@@ -40,12 +40,12 @@ public class ZorLevelMenu : MonoBehaviour
         }
         if (DilHerZaman.Dil == 0)
         {
-            ((TextMesh) ((Component) GMermiYazi).GetComponent(typeof (TextMesh))).text =
+            GMermiYazi.GetComponent<TextMesh>().text =
                 RuntimeServices.op_Addition("The number of 'bullets' required = ", LevelZorlugu.Fark);
         }
         if (DilHerZaman.Dil == 1)
         {
-            ((TextMesh) ((Component) GMermiYazi).GetComponent(typeof (TextMesh))).text =
+            GMermiYazi.GetComponent<TextMesh>().text =
                 RuntimeServices.op_Addition("Gerekli olan 'mermi' sayisi = ", LevelZorlugu.Fark);
         }
     }
@@ -103,7 +103,7 @@ public class ZorLevelMenu : MonoBehaviour
         }
         if (LevelZorlugu.Fark > 0)
         {
-            ((Component) this).gameObject.active = false;
+            gameObject.active = false;
         }
     }
     
