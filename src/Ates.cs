@@ -57,22 +57,20 @@ public class Ates : MonoBehaviour {
 
 	public virtual void Update () {
 
-	bool bo = true;
-
 	Vector3 fwd = Silah.transform.TransformDirection(Vector3.forward);
     RaycastHit hit;
     Debug.DrawRay (Silah.transform.position, fwd * 1000, Color.red);
     
     ResM = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1); // Res Metni ResX
 
-	if (AsilA == bo)
+	if (AsilA == true)
 		AsilAtes();
 
 	if (Mermi == 0)
 		StartCoroutine(Lele());
 
 
-	if (Atesle == bo) 
+	if (Atesle == true) 
 		{
 			AtesSesi();
 			StartCoroutine(Atess());
@@ -185,8 +183,6 @@ public class Ates : MonoBehaviour {
 	
 public virtual IEnumerator Atess() {
 
-	bool bo = true;
-
 	if (SagaAl == false)
 	{
 	AsilA = true;
@@ -201,7 +197,7 @@ public virtual IEnumerator Atess() {
 	Atesle = false;
 	}
 
-	if(SagaAl == bo)
+	if(SagaAl == true)
 	{
 	AsilA = true;
 	Muzzle.active = true;

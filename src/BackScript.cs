@@ -22,11 +22,10 @@ public class BackScript : MonoBehaviour
 
 	public void OnMouseUp()
 	{
-		bool flag = true;
 		Kapatilacak.active = false;
 		Time.timeScale = 1f;
 		Acilacak.active = true;
-		if (BaskaVarmi == flag)
+		if (BaskaVarmi == true)
 		{
 			Acilacak2.active = true;
 		}

@@ -16,16 +16,15 @@ public class Contact : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		bool flag = true;
-		if (benimki == flag)
+		if (benimki == true)
 		{
 			Application.OpenURL("https://video.example/channel/studio-channel");
 		}
-		if (face == flag)
+		if (face == true)
 		{
 			Application.OpenURL("https://social.example/studio-page");
 		}
-		if (furkanki == flag)
+		if (furkanki == true)
 		{
 			Application.OpenURL("https://video.example/user/partner-channel");
 		}

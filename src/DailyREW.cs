@@ -90,11 +90,10 @@ public class DailyREW : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		print(RuntimeServices.op_Addition("Hour : ", (object)OncekiZaman));
 		NormalZaman = DateTime.Now.Hour;
 		StartCoroutine(Lo());
-		if (PlusDay == flag)
+		if (PlusDay == true)
 		{
 			PD();
 		}

@@ -37,8 +37,6 @@ public virtual IEnumerator Le () {
 
 public virtual void Update () {
 
-	bool b0 = true;
-
 	LevelZorlugu.GMemi = GMemii;
 	
     GameObject.Find("First Person Controller").transform.position = gameObject.transform.position;
@@ -57,7 +55,7 @@ public virtual void Update () {
 	HedefYazi.GetComponent<TextMesh>().text = "" + HPuan;
 	KalanYazi.GetComponent<TextMesh>().text = "" + ToPuan;
 
-	if (Say == b0)
+	if (Say == true)
 		Saniye -= 1 * Time.deltaTime;
 
 	if (Saniye < 0 ) {

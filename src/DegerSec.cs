@@ -6,8 +6,7 @@ public class DegerSec : MonoBehaviour {
 	public bool Nokta;
 	
 void OnMouseDown(){
-		bool evet=true;
-		if(Yatay==evet)
+		if(Yatay==true)
 		{
 			if(Spawner.Deger==1){
 				Saniye.saniye=1.5f;
@@ -18,7 +17,7 @@ void OnMouseDown(){
 				Saniye.Kaybettin=true;
 			
 		}
-		if(Dik==evet)
+		if(Dik==true)
 		{
 			if(Spawner.Deger==2){
 				Saniye.saniye=1.5f;
@@ -28,7 +27,7 @@ void OnMouseDown(){
 			if(Spawner.Deger!=2)
 				Saniye.Kaybettin=true;
 		}
-		if(Nokta==evet)
+		if(Nokta==true)
 		{
 			if(Spawner.Deger==3){
 				Saniye.saniye=1.5f;

@@ -46,17 +46,16 @@ public class DilKisma : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		bool flag = true;
 		// A tap flagged Eng sets Dil to 1, which the Update branch pairs with showing tr and
 		// hiding eng; a tap flagged Tr does the reverse.
-		if (Eng == flag)
+		if (Eng == true)
 		{
 			DilHerZaman.Dil = 1;
 			tr.active = true;
 			eng.active = false;
 			PlayerPrefs.SetInt("Dilim", DilHerZaman.Dil);
 		}
-		if (Tr == flag)
+		if (Tr == true)
 		{
 			DilHerZaman.Dil = 0;
 			eng.active = true;

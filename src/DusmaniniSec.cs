@@ -19,13 +19,11 @@ public class DusmaniniSec : MonoBehaviour {
 	
 	public virtual void Update () {
 
-	bool eg = true;
 
-
-	if (DusmanBul == eg)
+	if (DusmanBul == true)
 		Dusmann();
 
-	if(NavEt == eg)
+	if(NavEt == true)
 	{
 		NavMeshAgent comp = GetComponent<NavMeshAgent>();
 		comp.destination = Dusman.position;
@@ -38,8 +36,6 @@ public class DusmaniniSec : MonoBehaviour {
 
 	public virtual void Dusmann()
 	{
-
-		bool eg = true;
 
 		Mesafe = Vector3.Distance (transform.position, Dusman.transform.position);
 
@@ -59,7 +55,7 @@ public class DusmaniniSec : MonoBehaviour {
 				transform.animation.Play("Ksaldiri");
 			}
 		
-		if (Yuru == eg)
+		if (Yuru == true)
 			{
 				NavEt = true;
 				transform.animation.Play("Yurunme");

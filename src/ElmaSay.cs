@@ -30,10 +30,9 @@ public class ElmaSay : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         GecMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(0);
         kaybetMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1);
-        if (Say == flag)
+        if (Say == true)
         {
             Saniye -= 1 * Time.deltaTime;
         }
@@ -44,7 +43,7 @@ public class ElmaSay : MonoBehaviour
         {
             GecMenu.active = true;
         }
-        if (GecildiElma == flag)
+        if (GecildiElma == true)
         {
             kaybetMenu.active = true;
         }

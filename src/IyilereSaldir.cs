@@ -27,12 +27,11 @@ public class IyilereSaldir : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (DusmanBul == flag)
+        if (DusmanBul == true)
         {
             Dusmann();
         }
-        if (NavEt == flag)
+        if (NavEt == true)
         {
             NavMeshAgent navMeshAgent = GetComponent<NavMeshAgent>();
             navMeshAgent.destination = Dusman.position;
@@ -45,7 +44,6 @@ public class IyilereSaldir : MonoBehaviour
 
     public virtual void Dusmann()
     {
-        bool flag = true;
         Mesafe = Vector3.Distance(transform.position, Dusman.transform.position);
         if (!(Mesafe >= 10))
         {
@@ -61,7 +59,7 @@ public class IyilereSaldir : MonoBehaviour
             NavEt = false;
             transform.animation.Play("Ksaldiri");
         }
-        if (Yuru == flag)
+        if (Yuru == true)
         {
             NavEt = true;
             transform.animation.Play("Yurunme");

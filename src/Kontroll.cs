@@ -257,7 +257,6 @@ public class Kontroll : MonoBehaviour
 	public void Update()
 	{
 		float minHiz = 0.2f;
-		bool flag = true;
 		// Re-reads the step and the language from PlayerPrefs each frame. Etap increments from
 		// touches therefore last only when OnGUI saves them during the tutorial.
 		Etap = PlayerPrefs.GetInt("Etap");
@@ -341,7 +340,7 @@ public class Kontroll : MonoBehaviour
 		{
 			Menu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(9);
 		}
-		if (DMenu == flag)
+		if (DMenu == true)
 		{
 			PMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(2);
 		}
@@ -498,7 +497,6 @@ public class Kontroll : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool flag = true;
 		// Scales all GUI drawing from the 1024x600 layout to the real screen, matching the
 		// division of touch points by rx and ry in Update.
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(rx, ry, 1f));
@@ -506,7 +504,7 @@ public class Kontroll : MonoBehaviour
 		// Tutorial steps 0 to 2 each draw one tip in the current language, and step 1 also shows
 		// the fire button. Every step saves Etap, so progress survives restarts and the next
 		// Update reads it back.
-		if (Tuto == flag)
+		if (Tuto == true)
 		{
 			if (Etap == 0)
 			{

@@ -25,19 +25,18 @@ public class LMenu : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
-		bool evet =true;
 		OylesineAD.RGetir=true;
-		if(Single==evet)
+		if(Single==true)
 		{
 			Tek.active=true;
 			Menum.active=false;
 		}
-		if(Multi==evet)
+		if(Multi==true)
 		{
 			Cift.active=true;
 			Menum.active=false;
 		}
-		if(MenuyeGit==evet)
+		if(MenuyeGit==true)
 		{
 			RestartHerZaman.resDeger=0;
 			PlayerPrefs.SetInt("resDeger",RestartHerZaman.resDeger);
@@ -45,12 +44,12 @@ public class LMenu : MonoBehaviour {
 			Cift.active=false;
 			Tek.active=false;
 		}
-		if(pause==evet)
+		if(pause==true)
 		{
 			Time.timeScale=0;		
 			PMenu.active=true;
 		}
-		if(Sett==evet)
+		if(Sett==true)
 		{
 			if(DDeger==0){
 				setting.animation.Play("yukari");
@@ -65,7 +64,7 @@ public class LMenu : MonoBehaviour {
 			
 		}
 		
-		if(Cred==evet)
+		if(Cred==true)
 		{
 			
 			if(DDeger==0){

@@ -45,12 +45,11 @@ public class LevelDeger : MonoBehaviour
 
     public virtual void Start()
     {
-        bool flag = true;
-        if (AsilDeger.Deger == 0 && Gecersiz == flag)
+        if (AsilDeger.Deger == 0 && Gecersiz == true)
         {
             Tut = true;
         }
-        if (Gecersiz == flag && Tut == flag)
+        if (Gecersiz == true && Tut == true)
         {
             Gunes = GameObject.Find("Gunes").transform;
             Gunes.active = false;
@@ -86,8 +85,7 @@ public class LevelDeger : MonoBehaviour
 
     public virtual void OnMouseUp()
     {
-        bool flag = true;
-        if (Siradaki == flag)
+        if (Siradaki == true)
         {
             AsilDeger.Deger++;
             Load.active = true;
@@ -99,7 +97,7 @@ public class LevelDeger : MonoBehaviour
             AnaKontrol.active = true;
             Time.timeScale = 1;
         }
-        if (Tekrar == flag)
+        if (Tekrar == true)
         {
             Load.active = true;
             WinM.active = false;
@@ -108,24 +106,24 @@ public class LevelDeger : MonoBehaviour
             PlayerPrefs.SetInt("LD", AsilDeger.Deger);
             Application.LoadLevel(1);
         }
-        if (Menu == flag)
+        if (Menu == true)
         {
             Load.active = true;
             RDeger = UnityEngine.Random.RandomRange(0, 4);
             Application.LoadLevel(0);
         }
-        if (Resume == flag)
+        if (Resume == true)
         {
             Time.timeScale = 1;
             AnaKontrol.active = true;
             PauM.active = false;
         }
-        if (Yes == flag)
+        if (Yes == true)
         {
             PlayerPrefs.DeleteAll();
             Application.LoadLevel(0);
         }
-        if (No == flag)
+        if (No == true)
         {
             Application.LoadLevel(0);
         }
@@ -133,8 +131,7 @@ public class LevelDeger : MonoBehaviour
 
     public virtual void Re()
     {
-        bool flag = true;
-        if (Gecersiz == flag && Tut == flag && Input.GetMouseButton(0))
+        if (Gecersiz == true && Tut == true && Input.GetMouseButton(0))
         {
             Tuto.active = false;
             Gunes.active = true;

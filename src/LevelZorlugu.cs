@@ -46,11 +46,10 @@ public class LevelZorlugu : MonoBehaviour
 
     public virtual IEnumerator Le()
     {
-        bool flag = true;
         yield return new WaitForSeconds(1);
-        if (KontrolEt == flag)
+        if (KontrolEt == true)
         {
-            if (Atis == flag)
+            if (Atis == true)
             {
                 if (Ates.Mermi < GMemi)
                 {
@@ -65,7 +64,7 @@ public class LevelZorlugu : MonoBehaviour
                     imkansiz = false;
                 }
             }
-            if (Sise == flag)
+            if (Sise == true)
             {
                 if (Ates.Mermi < KSayi)
                 {
@@ -85,7 +84,6 @@ public class LevelZorlugu : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         Tuto = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(6);
         AsilDeger.Deger = PlayerPrefs.GetInt("LD");
         DilHerZaman.Dil = PlayerPrefs.GetInt("Dilim");
@@ -94,7 +92,7 @@ public class LevelZorlugu : MonoBehaviour
         {
             KontrolEt = true;
         }
-        if (imkansiz == flag)
+        if (imkansiz == true)
         {
             Secenek.active = true;
         }
@@ -105,13 +103,13 @@ public class LevelZorlugu : MonoBehaviour
         Maxx = GMemi + 1;
         Minn = GMemi - 2;
         Fark = GMemi - Ates.Mermi;
-        if (KontrolEt == flag)
+        if (KontrolEt == true)
         {
-            if (Atis == flag && Ates.Mermi < GMemi)
+            if (Atis == true && Ates.Mermi < GMemi)
             {
                 StartCoroutine_Auto(Le());
             }
-            if (Sise == flag && Ates.Mermi < KSayi)
+            if (Sise == true && Ates.Mermi < KSayi)
             {
                 StartCoroutine_Auto(Le());
             }

@@ -24,35 +24,33 @@ public class Menu : MonoBehaviour {
 	public Transform dk;
 	// Use this for initialization
 	void Start () {
-		bool evt=true;
-		if(Restart!=evt)
+		if(!Restart)
 		Time.timeScale=0;
 	}
 	
 	void OnMouseDown(){
-		bool evet=true;
-		if(play==evet)
+		if(play==true)
 		{
 			modmenu.active=true;
 			Anamenu.active=false;
 		}
-		if(Buyuktur==evet)
+		if(Buyuktur==true)
 		{
 			Bmenu.active=true;
 			modmenu.active=false;
 		}
-		if(Hesap==evet)
+		if(Hesap==true)
 		{
 			HesapMenu.active=true;
 			modmenu.active=false;
 		}
-		if(back==evet)
+		if(back==true)
 		{
 			modmenu.active=true;
 			HesapMenu.active=false;
 			Bmenu.active=false;
 		}
-		if(Easy1==evet)
+		if(Easy1==true)
 		{
 			SeviyeDeger=1;
 			Time.timeScale=1;
@@ -62,28 +60,28 @@ public class Menu : MonoBehaviour {
 		}
 		
 		
-		if(Easy2==evet)
+		if(Easy2==true)
 		{
 			SeviyeDeger=2;
 			BKOYUN.active=true;
 			Time.timeScale=1;
 			dk.active=false;
 		}
-		if(Easy3==evet)
+		if(Easy3==true)
 		{
 			SeviyeDeger=3;
 			BKOYUN.active=true;
 			Time.timeScale=1;
 			dk.active=false;
 		}
-		if(Kolay==evet)
+		if(Kolay==true)
 		{
 			YTAYDIK.active=true;
 			Time.timeScale=1;
 			dk.active=false;
 		}
 		
-		if(Restart==evet)
+		if(Restart==true)
 		{
 			Time.timeScale=1;
 			Saniye.Lele=true;

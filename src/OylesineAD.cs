@@ -32,12 +32,11 @@ public class OylesineAD : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
-		if (RGetir == flag)
+		if (RGetir == true)
 		{
 			Reklam();
 		}
-		if (Lele == flag)
+		if (Lele == true)
 		{
 			StartCoroutine(Lelele());
 		}

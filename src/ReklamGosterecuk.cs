@@ -46,19 +46,18 @@ public class ReklamGosterecuk : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
-		if (Solsunmu == flag)
+		if (Solsunmu == true)
 		{
 			saniye -= 1 * Time.deltaTime;
 			if (!(saniye >= 0))
 			{
 				DReklam = true;
 			}
-			if (DReklam == flag)
+			if (DReklam == true)
 			{
 				RReklam();
 			}
-			if (Lele == flag && !rObje1.active)
+			if (Lele == true && !rObje1.active)
 			{
 				StartCoroutine(Lelele());
 			}
@@ -67,7 +66,7 @@ public class ReklamGosterecuk : MonoBehaviour
 				rObje1.active = false;
 			}
 		}
-		if (Diger == flag && ReklamGetir == flag)
+		if (Diger == true && ReklamGetir == true)
 		{
 			OylesineAD.RGetir = true;
 		}

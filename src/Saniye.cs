@@ -23,16 +23,14 @@ public class Saniye : MonoBehaviour {
 	void Update () {
 		
 		
-		bool evet=true;
-		
 		saniye-=1*Time.deltaTime;
 		if(saniye<0)
 			Kaybettin=true;
 		
-		if(Lele==evet)
+		if(Lele==true)
 			Lelele();
 		
-		if(Kaybettin==evet)
+		if(Kaybettin==true)
 			Kaybett();
 	}
 	

@@ -87,8 +87,7 @@ public class SayilariSec : MonoBehaviour
 
     public virtual void SayiSec()
     {
-        bool flag = true;
-        if (Kolay == flag)
+        if (Kolay == true)
         {
             SolDeger = UnityEngine.Random.RandomRange(0, 101);
             SagDeger = UnityEngine.Random.RandomRange(0, 101);
@@ -98,7 +97,7 @@ public class SayilariSec : MonoBehaviour
             }
             SayiDegistir = false;
         }
-        if (Orta == flag)
+        if (Orta == true)
         {
             SolDeger = UnityEngine.Random.RandomRange(0, 101);
             SagDeger = UnityEngine.Random.RandomRange(0, 50);
@@ -110,7 +109,7 @@ public class SayilariSec : MonoBehaviour
             }
             SayiDegistir = false;
         }
-        if (Zor == flag)
+        if (Zor == true)
         {
             SolDeger = UnityEngine.Random.RandomRange(0, 101);
             SolDeger2 = UnityEngine.Random.RandomRange(0, 70);

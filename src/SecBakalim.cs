@@ -35,10 +35,9 @@ public class SecBakalim : MonoBehaviour {
 	
 	void OnMouseDown(){
 		
-		bool evet=true;
-			if(Kucuktur==evet)
+			if(Kucuktur==true)
 			{
-				if(Kolay==evet)
+				if(Kolay==true)
 				{
 					if(SayilariSec.SolDeger<SayilariSec.SagDeger){
 						Saniye.saniye=2;
@@ -48,7 +47,7 @@ public class SecBakalim : MonoBehaviour {
 						Saniye.Kaybettin=true;
 					
 				}	
-				if(Orta==evet)
+				if(Orta==true)
 				{
 					if(SayilariSec.SolDeger<SayilariSec.Toplam){
 						Saniye.saniye=2;
@@ -58,7 +57,7 @@ public class SecBakalim : MonoBehaviour {
 						Saniye.Kaybettin=true;
 					}
 				}	
-				if(Zor==evet)
+				if(Zor==true)
 				{
 					
 					if(SayilariSec.Toplam2<SayilariSec.Toplam){
@@ -73,9 +72,9 @@ public class SecBakalim : MonoBehaviour {
 			}
 
 		
-		if(Buyuktur==evet)
+		if(Buyuktur==true)
 			{
-				if(Kolay==evet)
+				if(Kolay==true)
 				{
 					if(SayilariSec.SolDeger>SayilariSec.SagDeger){
 						Saniye.saniye=2;
@@ -87,7 +86,7 @@ public class SecBakalim : MonoBehaviour {
 						
 					
 				}	
-				if(Orta==evet)
+				if(Orta==true)
 				{
 					if(SayilariSec.SolDeger>SayilariSec.Toplam){
 						Saniye.saniye=2;
@@ -97,7 +96,7 @@ public class SecBakalim : MonoBehaviour {
 						Saniye.Kaybettin=true;
 					
 				}		
-				if(Zor==evet)
+				if(Zor==true)
 				{
 					if(SayilariSec.Toplam2>SayilariSec.Toplam){
 						Saniye.saniye=3;

@@ -49,10 +49,9 @@ public class SelectREW : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		DilHerZaman.Dil = PlayerPrefs.GetInt("Dilim");
 		int odulSayisi = DayReward.Length;
-		if (MySelect == flag && DD == odulSayisi)
+		if (MySelect == true && DD == odulSayisi)
 		{
 			DD = 0;
 			PlayerPrefs.SetInt("DDD", DD);
@@ -62,8 +61,7 @@ public class SelectREW : MonoBehaviour
 
 	public void OnMouseDown()
 	{
-		bool flag = true;
-		if (MySelect == flag)
+		if (MySelect == true)
 		{
 			Reward = DayReward[D - 1];
 			ParaVeTicket.UGM += Reward;
@@ -74,7 +72,7 @@ public class SelectREW : MonoBehaviour
 			PlayerPrefs.SetInt("RIH", DailyREW.RIHakki);
 			DailyRewardMenu.active = false;
 		}
-		if (Order == flag)
+		if (Order == true)
 		{
 			Reward = OrderReward;
 			DailyRewardMenu.active = false;

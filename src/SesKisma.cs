@@ -25,15 +25,14 @@ public class SesKisma : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
-		bool evet=true;
-		if(Dolu==evet)
+		if(Dolu==true)
 		{
 			SesHerZaman.sesDeger=1;
 			bos.active=true;
 			
 			dolu.active=false;
 		}
-		if(Bos==evet)
+		if(Bos==true)
 		{
 			SesHerZaman.sesDeger=0;
 			dolu.active=true;

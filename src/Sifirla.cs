@@ -27,8 +27,7 @@ public class Sifirla : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		bool evet=true;
-		if(dl==evet)
+		if(dl==true)
 		StartCoroutine(Sifir());
 		
 		if(dl==false)

@@ -12,8 +12,7 @@ public class SilahDinamik : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool evet=true;
-		if(birsay==evet)
+		if(birsay==true)
 		{
 			
 			Saniy-=1*Time.deltaTime;
@@ -21,7 +20,7 @@ public class SilahDinamik : MonoBehaviour {
 			
 		}
 		
-		if(ikisay==evet)
+		if(ikisay==true)
 		{
 			
 			Saniy2-=1*Time.deltaTime;

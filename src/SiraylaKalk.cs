@@ -57,12 +57,11 @@ public class SiraylaKalk : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         LevelZorlugu.GMemi = MaxLevel - Vur;
         PlayEr = GameObject.Find("First Person Controller");
         GecMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(0);
         KaybetMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1);
-        if (Say == flag && Say2 == flag)
+        if (Say == true && Say2 == true)
         {
             Saniye -= 1 * Time.deltaTime;
         }

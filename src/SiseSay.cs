@@ -25,10 +25,9 @@ public class SiseSay : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         GecMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(0);
         kaybetMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1);
-        if (Say == flag)
+        if (Say == true)
         {
             Saniye -= 1 * Time.deltaTime;
         }

@@ -5,15 +5,14 @@ public class SiteAc : MonoBehaviour {
 	public bool UG;
 	
 	void OnMouseDown () {
-		bool evt = true;
-		if(TEV == evt)
+		if(TEV == true)
 		{
 			
 			Application.OpenURL("https://video.example/channel/sample-channel");
 			
 		}
 		
-		if(UG == evt)
+		if(UG == true)
 		{
 			
 			Application.OpenURL("https://store.example/developer?id=Sample+Studio");

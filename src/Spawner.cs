@@ -74,8 +74,7 @@ public class Spawner : MonoBehaviour {
 	
 	public void Spawn()
 	{
-		bool evet=true;
-		if(Kolay==evet)
+		if(Kolay==true)
 		{
 						
 			Yazi.active=false;
@@ -104,7 +103,7 @@ public class Spawner : MonoBehaviour {
 		}
 		Spawnla=false;
 		}
-		if(Orta==evet)
+		if(Orta==true)
 		{
 						
 			Yazi.active=true;

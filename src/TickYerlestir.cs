@@ -43,8 +43,6 @@ public class TickYerlestir : MonoBehaviour {
 		}
 	}
 	void Update () {
-		bool evet=true;
-		
 		if(deger!=1)
 			transform.GetComponent<TickYerlestir>().enabled=true;
 		Transform Yazi =GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(8).GetChild(0);
@@ -52,7 +50,7 @@ public class TickYerlestir : MonoBehaviour {
 		if(Ates.Mermi==0)
 			StartCoroutine(Lok());
 		
-		if(Cevir==evet)
+		if(Cevir==true)
 			Lo();
 		if(Cevir==false){
 			deger=0;

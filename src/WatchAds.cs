@@ -16,22 +16,21 @@ public class WatchAds : MonoBehaviour
     public static int ADeger;
     public void OnMouseDown()
     {
-        bool x = true;
         if (DailyREW.RIHakki>0 && !Bull2)
         {
-            if (Tick == x)
+            if (Tick == true)
             {
                 Oylesin.active = true;
                 OylesineAD.RGetir = true;
                 StartCoroutine(TickVer());
             }
-            if (UGPP == x)
+            if (UGPP == true)
             {
                 Oylesin.active = true;
                 OylesineAD.RGetir = true;
                 StartCoroutine(UGPVer());
             }
-            if (Bull == x)
+            if (Bull == true)
             {
                 Oylesin.active = true;
                 OylesineAD.RGetir = true;
@@ -42,7 +41,7 @@ public class WatchAds : MonoBehaviour
             return;
         }
 
-        if (Bull2 == x)
+        if (Bull2 == true)
         {
             if (ParaVeTicket.UGM >= 500)
                 BullVer2();

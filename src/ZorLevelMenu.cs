@@ -52,9 +52,8 @@ public class ZorLevelMenu : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        bool flag = true;
         print("lelele");
-        if (yinedeOyna == flag)
+        if (yinedeOyna == true)
         {
             AnaKontrol.active = true;
             SiraylaKalk.Say = true;
@@ -64,13 +63,13 @@ public class ZorLevelMenu : MonoBehaviour
             GObject.active = false;
             Secenek.active = false;
         }
-        if (reklamIzle == flag)
+        if (reklamIzle == true)
         {
             RObje.active = true;
             OylesineAD.RGetir = true;
             StartCoroutine_Auto(Ver());
         }
-        if (ticketileGec == flag)
+        if (ticketileGec == true)
         {
             if (ParaVeTicket.Ticket > 0)
             {

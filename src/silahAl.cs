@@ -75,8 +75,7 @@ public class silahAl : MonoBehaviour
     }
     public void OnMouseDown()
     {
-        bool x = true;
-        if (s2Buy == x)
+        if (s2Buy == true)
             if (ParaVeTicket.UGM < 2000)
             {
                 if (DilHerZaman.Dil == 0)
@@ -88,8 +87,7 @@ public class silahAl : MonoBehaviour
     }
     public void OnMouseUp()
     {
-        bool x = true;
-        if (s2Buy == x)
+        if (s2Buy == true)
             if (ParaVeTicket.UGM >=2000)
             {
                 if (DilHerZaman.Dil == 0)
@@ -102,12 +100,12 @@ public class silahAl : MonoBehaviour
                 ParaVeTicket.UGM -= 2000;
                 PlayerPrefs.SetInt("ugm", ParaVeTicket.UGM);
             }
-        if (s1use == x)
+        if (s1use == true)
         {
             silahdeger.SDeger = 0;
             PlayerPrefs.SetInt("SD", silahdeger.SDeger);
         }
-        if (s2use == x)
+        if (s2use == true)
         {
             silahdeger.SDeger = 1;
             PlayerPrefs.SetInt("SD", silahdeger.SDeger);
