@@ -8,7 +8,6 @@
  */
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -20,7 +19,7 @@ public class DailyREW : MonoBehaviour
 
 	public object SimdikiZaman;
 
-	public object SimdikiTarih;
+	public string SimdikiTarih;
 
 	[NonSerialized]
 	public static int RIHakki;
@@ -66,13 +65,7 @@ public class DailyREW : MonoBehaviour
 			// The date is stored as a day:month:year string, so any change of calendar day makes
 			// it differ from the saved value.
 			SimdikiTarih = DateTime.Now.ToString("dd:MM:yy");
-			string text = "Tarih";
-			object obj = SimdikiTarih;
-			if (!(obj is string))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(string));
-			}
-			PlayerPrefs.SetString(text, (string)obj);
+			PlayerPrefs.SetString("Tarih", SimdikiTarih);
 		}
 	}
 
@@ -81,7 +74,7 @@ public class DailyREW : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		if (OncekiZaman <= NormalZaman)
 		{
-			if (!RuntimeServices.EqualityOperator(SimdikiTarih, (object)DateTime.Now.ToString("dd:MM:yy")))
+			if (SimdikiTarih != DateTime.Now.ToString("dd:MM:yy"))
 			{
 				PlusDay = true;
 			}
@@ -90,7 +83,7 @@ public class DailyREW : MonoBehaviour
 
 	public void Update()
 	{
-		print(RuntimeServices.op_Addition("Hour : ", (object)OncekiZaman));
+		print("Hour : " + OncekiZaman);
 		NormalZaman = DateTime.Now.Hour;
 		StartCoroutine(Lo());
 		if (PlusDay == true)
@@ -107,13 +100,7 @@ public class DailyREW : MonoBehaviour
 		OncekiZaman = NormalZaman;
 		PlayerPrefs.SetInt("Zaman", OncekiZaman);
 		SimdikiTarih = DateTime.Now.ToString("dd:MM:yy");
-		string text = "Tarih";
-		object obj = SimdikiTarih;
-		if (!(obj is string))
-		{
-			obj = RuntimeServices.Coerce(obj, typeof(string));
-		}
-		PlayerPrefs.SetString(text, (string)obj);
+		PlayerPrefs.SetString("Tarih", SimdikiTarih);
 		PlusDay = false;
 	}
 

@@ -3,7 +3,6 @@
  * switches the language and saves the choice under Dilim.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -31,7 +30,7 @@ public class DilKisma : MonoBehaviour
 
 	public void Update()
 	{
-		print(RuntimeServices.op_Addition("Dil2 : ", (object)DilHerZaman.Dil));
+		print("Dil2 : " + DilHerZaman.Dil);
 		if (DilHerZaman.Dil == 1)
 		{
 			tr.active = true;

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -14,8 +13,6 @@ public class ElmaSay : MonoBehaviour
 
     [NonSerialized]
     public static bool Say = true;
-
-    private object Yazi;
 
     public float Saniye;
     
@@ -36,7 +33,7 @@ public class ElmaSay : MonoBehaviour
         {
             Saniye -= 1 * Time.deltaTime;
         }
-        this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = string.Empty + Saniye.ToString("0");
         ElmaSayisi = UnityScript.Lang.Extensions.get_length(GameObject.FindGameObjectsWithTag("Elma"));
         LevelZorlugu.GMemi = ElmaSayisi + 1;
         if (ElmaSayisi < 1)

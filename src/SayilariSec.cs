@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -24,7 +23,7 @@ public class SayilariSec : MonoBehaviour
     public static int SagDeger2;
 
     [NonSerialized]
-    public static object SayiDegistir;
+    public static bool SayiDegistir;
     
     public TextMesh SolYazi;
 
@@ -71,18 +70,14 @@ public class SayilariSec : MonoBehaviour
         }
         Toplam = SagDeger + SagDeger2;
         Toplam2 = SolDeger + SolDeger2;
-        if (RuntimeServices.EqualityOperator(SayiDegistir, true))
+        if (SayiDegistir == true)
         {
             SayiSec();
         }
-        SolYazi.GetComponent<TextMesh>().text =
-            RuntimeServices.op_Addition(string.Empty, SolDeger);
-        SolYazi2.GetComponent<TextMesh>().text =
-            RuntimeServices.op_Addition(string.Empty, SolDeger2);
-        SagYazi.GetComponent<TextMesh>().text =
-            RuntimeServices.op_Addition(string.Empty, SagDeger);
-        SagYazi2.GetComponent<TextMesh>().text =
-            RuntimeServices.op_Addition(string.Empty, SagDeger2);
+        SolYazi.GetComponent<TextMesh>().text = string.Empty + SolDeger;
+        SolYazi2.GetComponent<TextMesh>().text = string.Empty + SolDeger2;
+        SagYazi.GetComponent<TextMesh>().text = string.Empty + SagDeger;
+        SagYazi2.GetComponent<TextMesh>().text = string.Empty + SagDeger2;
     }
 
     public virtual void SayiSec()

@@ -6,7 +6,6 @@
  * OrderReward. DD counts releases and wraps to 0 once it reaches the length of DayReward.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -39,11 +38,11 @@ public class SelectREW : MonoBehaviour
 		D = DailyREW.Day;
 		if (DilHerZaman.Dil == 0)
 		{
-			DayYazi.GetComponent<TextMesh>().text = (string)RuntimeServices.op_Addition("Day : ", (object)D);
+			DayYazi.GetComponent<TextMesh>().text = "Day : " + D;
 		}
 		if (DilHerZaman.Dil == 1)
 		{
-			DayYazi.GetComponent<TextMesh>().text = (string)RuntimeServices.op_Addition("Gun : ", (object)D);
+			DayYazi.GetComponent<TextMesh>().text = "Gun : " + D;
 		}
 	}
 
@@ -56,7 +55,7 @@ public class SelectREW : MonoBehaviour
 			DD = 0;
 			PlayerPrefs.SetInt("DDD", DD);
 		}
-		RewardText.GetComponent<TextMesh>().text = (string)RuntimeServices.op_Addition(string.Empty, (object)DayReward[D - 1]);
+		RewardText.GetComponent<TextMesh>().text = string.Empty + DayReward[D - 1];
 	}
 
 	public void OnMouseDown()

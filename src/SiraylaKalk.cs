@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -33,8 +32,6 @@ public class SiraylaKalk : MonoBehaviour
 
     public float Saniye;
 
-    private object Yazi;
-
     [NonSerialized]
     public static int Skor;
 
@@ -65,11 +62,11 @@ public class SiraylaKalk : MonoBehaviour
         {
             Saniye -= 1 * Time.deltaTime;
         }
-        print(RuntimeServices.op_Addition("Level : ", Level));
-        this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        print("Level : " + Level);
+        GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = string.Empty + Saniye.ToString("0");
         if (!(this.Saniye >= 5) && GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color != Color.red)
         {
-            this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color = Color.red;
+            GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color = Color.red;
             SesCikar();
         }
         if (Level == 0 && Vur == 0 | Vur == 6 | Vur == 12 | Vur == 18)

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -15,8 +14,6 @@ public class SiseSay : MonoBehaviour
     [NonSerialized]
     public static bool Say = true;
 
-    private object Yazi;
-
     public float Saniye;
     
     private Transform GecMenu;
@@ -31,7 +28,7 @@ public class SiseSay : MonoBehaviour
         {
             Saniye -= 1 * Time.deltaTime;
         }
-        this.Yazi = GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, Saniye.ToString("0"));
+        GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = string.Empty + Saniye.ToString("0");
         SiseSayisi = Extensions.get_length(GameObject.FindGameObjectsWithTag("Sise"));
         LevelZorlugu.GMemi = SiseSayisi + 1;
         LevelZorlugu.KSayi = SiseSayisi;

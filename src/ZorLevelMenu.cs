@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -40,13 +39,11 @@ public class ZorLevelMenu : MonoBehaviour
         }
         if (DilHerZaman.Dil == 0)
         {
-            GMermiYazi.GetComponent<TextMesh>().text =
-                RuntimeServices.op_Addition("The number of 'bullets' required = ", LevelZorlugu.Fark);
+            GMermiYazi.GetComponent<TextMesh>().text = "The number of 'bullets' required = " + LevelZorlugu.Fark;
         }
         if (DilHerZaman.Dil == 1)
         {
-            GMermiYazi.GetComponent<TextMesh>().text =
-                RuntimeServices.op_Addition("Gerekli olan 'mermi' sayisi = ", LevelZorlugu.Fark);
+            GMermiYazi.GetComponent<TextMesh>().text = "Gerekli olan 'mermi' sayisi = " + LevelZorlugu.Fark;
         }
     }
 

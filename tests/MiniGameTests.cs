@@ -114,7 +114,7 @@ public class MiniGameTests : Sahne
 				Click(tur % 2 == 0 ? "Kucuk" : "Buyuk");
 				Assert.Equal(tur >= 2, Saniye.Kaybettin);
 				Assert.Equal(tur >= 2 ? 0.5f : seviye == 3 ? 3 : 2, Saniye.saniye);
-				Assert.Equal(tur < 2, (bool)SayilariSec.SayiDegistir);
+				Assert.Equal(tur < 2, SayilariSec.SayiDegistir);
 			}
 	}
 
