@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class ElmaSay : MonoBehaviour
@@ -34,7 +33,7 @@ public class ElmaSay : MonoBehaviour
             Saniye -= 1 * Time.deltaTime;
         }
         GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = string.Empty + Saniye.ToString("0");
-        ElmaSayisi = UnityScript.Lang.Extensions.get_length(GameObject.FindGameObjectsWithTag("Elma"));
+        ElmaSayisi = GameObject.FindGameObjectsWithTag("Elma").Length;
         LevelZorlugu.GMemi = ElmaSayisi + 1;
         if (ElmaSayisi < 1)
         {

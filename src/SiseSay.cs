@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class SiseSay : MonoBehaviour
@@ -29,7 +28,7 @@ public class SiseSay : MonoBehaviour
             Saniye -= 1 * Time.deltaTime;
         }
         GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = string.Empty + Saniye.ToString("0");
-        SiseSayisi = Extensions.get_length(GameObject.FindGameObjectsWithTag("Sise"));
+        SiseSayisi = GameObject.FindGameObjectsWithTag("Sise").Length;
         LevelZorlugu.GMemi = SiseSayisi + 1;
         LevelZorlugu.KSayi = SiseSayisi;
         if (!(this.Saniye >= 0))

@@ -283,12 +283,3 @@ namespace UnityEngine
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 	}
 }
-
-namespace UnityScript.Lang
-{
-	// Stand-in for Unity's UnityScript library: the array length helper its compiler emits.
-	public static class Extensions
-	{
-		public static int get_length(System.Array a) => a.Length;
-	}
-}
