@@ -40,7 +40,7 @@ public class LevelZorlugu : MonoBehaviour
     public virtual void Start()
     {
         Ates.Mermi = PlayerPrefs.GetInt("mermi");
-        StartCoroutine_Auto(Le());
+        StartCoroutine(Le());
     }
 
     public virtual IEnumerator Le()
@@ -106,11 +106,11 @@ public class LevelZorlugu : MonoBehaviour
         {
             if (Atis == true && Ates.Mermi < GMemi)
             {
-                StartCoroutine_Auto(Le());
+                StartCoroutine(Le());
             }
             if (Sise == true && Ates.Mermi < KSayi)
             {
-                StartCoroutine_Auto(Le());
+                StartCoroutine(Le());
             }
         }
         if (Ates.Mermi == GMemi || Ates.Mermi == Maxx)

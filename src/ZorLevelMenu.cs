@@ -64,7 +64,7 @@ public class ZorLevelMenu : MonoBehaviour
         {
             RObje.active = true;
             OylesineAD.RGetir = true;
-            StartCoroutine_Auto(Ver());
+            StartCoroutine(Ver());
         }
         if (ticketileGec == true)
         {

@@ -194,8 +194,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
-
 		public static void print(object message) => Debug.Log(message);
 	}
 
