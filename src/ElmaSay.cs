@@ -47,7 +47,7 @@ public class ElmaSay : MonoBehaviour
         {
             kaybetMenu.active = false;
         }
-        if (!(this.Saniye >= 0))
+        if (Saniye < 0)
         {
             kaybetMenu.active = true;
         }

@@ -45,11 +45,11 @@ public class IyilereSaldir : MonoBehaviour
     public virtual void Dusmann()
     {
         Mesafe = Vector3.Distance(transform.position, Dusman.transform.position);
-        if (!(Mesafe >= 10))
+        if (Mesafe < 10)
         {
             Saldir = true;
         }
-        if (!(Mesafe >= 2))
+        if (Mesafe < 2)
         {
             Yuru = false;
             DusmanBul = false;

@@ -271,7 +271,7 @@ public class Kontroll : MonoBehaviour
 		Transform transform = GameObject.Find("First Person Controller").transform.GetChild(0);
 		rx = Screen.width / 1024f;
 		ry = Screen.height / 600f;
-		if (!(Hiz > 0.2f))
+		if (Hiz <= minHiz)
 		{
 			Hiz = (int)minHiz;
 		}
@@ -298,7 +298,7 @@ public class Kontroll : MonoBehaviour
 		}
 		// Space fires like the fire button, keeps to the one-second cooldown and also advances
 		// Etap.
-		if (Input.GetKey(KeyCode.Space) && !(ASaniye > 0f))
+		if (Input.GetKey(KeyCode.Space) && ASaniye <= 0f)
 		{
 			Ates.SagaAl = true;
 			Etap = Etap + 1;
@@ -389,7 +389,7 @@ public class Kontroll : MonoBehaviour
 			else if (atesRect.Contains(new Vector2(touches[i].position.x / rx, (Screen.height - touches[i].position.y) / ry)))
 			{
 				// The fire button is ignored while the tutorial runs and during the cooldown.
-				if (!Tuto && !(ASaniye > 0f))
+				if (!Tuto && ASaniye <= 0f)
 				{
 					Ates.SagaAl = true;
 					Ates.Atesle = true;

@@ -12,7 +12,7 @@ public class OtoAim : MonoBehaviour
     {
         Vector3 vector = Sises.position - Silah.transform.position;
         float num = Vector3.Dot(Silah.transform.forward, vector);
-        if (!(num <= 3.658f))
+        if (num > 3.658f)
         {
             transform.LookAt(Sises);
             float num2 = transform.rotation.y - 0.01f;

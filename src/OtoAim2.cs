@@ -13,7 +13,7 @@ public class OtoAim2 : MonoBehaviour
         Silah = GameObject.Find("ANamlu").transform;
         Vector3 vector = transform.position - Silah.transform.position;
         float num = Vector3.Dot(Silah.transform.forward, vector);
-        if (!(num <= 15.595f))
+        if (num > 15.595f)
         {
             Cam.transform.LookAt(transform);
             float num2 = Cam.transform.rotation.y - 0.01f;

@@ -49,7 +49,7 @@ public class ReklamGosterecuk : MonoBehaviour
 		if (Solsunmu == true)
 		{
 			saniye -= 1 * Time.deltaTime;
-			if (!(saniye >= 0))
+			if (saniye < 0)
 			{
 				DReklam = true;
 			}

@@ -64,7 +64,7 @@ public class SiraylaKalk : MonoBehaviour
         }
         print("Level : " + Level);
         GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().text = string.Empty + Saniye.ToString("0");
-        if (!(this.Saniye >= 5) && GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color != Color.red)
+        if (Saniye < 5 && GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color != Color.red)
         {
             GameObject.Find("SaniyeYazi").GetComponent<TextMesh>().renderer.material.color = Color.red;
             SesCikar();
@@ -98,7 +98,7 @@ public class SiraylaKalk : MonoBehaviour
             Time.timeScale = 0;
             GecMenu.active = true;
         }
-        if (!(this.Saniye >= 0))
+        if (Saniye < 0)
         {
             Time.timeScale = 0;
             KaybetMenu.active = true;
@@ -117,7 +117,7 @@ public class SiraylaKalk : MonoBehaviour
 
     public virtual void Level2()
     {
-        if (!(Vur == 6) | !(Vur == 12) | !(Vur == 18))
+        if (Vur != 6 | Vur != 12 | Vur != 18)
         {
             Hedef1.animation.Play("Tahtain");
         }

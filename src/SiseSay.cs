@@ -31,7 +31,7 @@ public class SiseSay : MonoBehaviour
         SiseSayisi = GameObject.FindGameObjectsWithTag("Sise").Length;
         LevelZorlugu.GMemi = SiseSayisi + 1;
         LevelZorlugu.KSayi = SiseSayisi;
-        if (!(this.Saniye >= 0))
+        if (Saniye < 0)
         {
             kaybetMenu.active = true;
         }

@@ -35,12 +35,12 @@ public class cubecreator : MonoBehaviour
         renk = Resim.GetPixelBilinear(D1 / Resim.width, D2 / Resim.height);
         Resim.SetPixel((int) (D1 - 0.1f), (int) (D2 - 0.1f), Color.white);
         Resim.Apply();
-        if (!(D1 <= 1024))
+        if (D1 > 1024)
         {
             D2 += 1;
             D1 = 0;
         }
-        if (!(D2 <= 512))
+        if (D2 > 512)
         {
             print("Bitti");
         }
