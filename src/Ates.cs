@@ -132,8 +132,8 @@ public class Ates : MonoBehaviour {
 
 			if (hit.collider.tag == "Oyun")
 			{
-				TickYerlestir doyun = hit.transform.GetComponent<TickYerlestir>();
-				doyun.Cevir = true;
+				TickYerlestir oyunTahtasi = hit.transform.GetComponent<TickYerlestir>();
+				oyunTahtasi.Cevir = true;
 				
 			}
 

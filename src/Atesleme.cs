@@ -70,7 +70,7 @@ Yazi2.GetComponent<TextMesh>().text = "" + ToplamSaniye.ToString("n2");
 
     if (SaymayaBasla==true)
     Saniye = Saniye + (1 * Time.deltaTime);
-float k8=0;
+float asim=0;
 if (Input.GetMouseButton(0))
     {
     if (!BasmaIptal){
@@ -95,7 +95,7 @@ if (Input.GetMouseButton(0))
     ToplamSaniye = ToplamSaniye - Saniye;
     if (ToplamSaniye<0)
     {
-    k8=0 + ToplamSaniye;
+    asim=0 + ToplamSaniye;
     ToplamSaniye = ToplamSaniye * -1;
     AsilPuan = GercekSaniye.GSaniye;
     Yazi2.GetComponent<TextMesh>().text = "+" + ToplamSaniye.ToString("n2");
@@ -103,7 +103,7 @@ if (Input.GetMouseButton(0))
     }
     if (Yazi2.GetComponent<TextMesh>().color == Color.green){
     TersineDondu = true;
-    ToplamSaniye = ToplamSaniye + Saniye + k8;
+    ToplamSaniye = ToplamSaniye + Saniye + asim;
     }
     Saniye = 0;
     SaymayaBasla=false;

@@ -103,26 +103,26 @@ public class Atesleme1 : MonoBehaviour
 		}else {Basiliyo = false;ikiBasti = false;BirBasti = false;}
 		
 		foreach(Touch t in Input.touches){
-			Vector2 fonk = new Vector2(t.position.x,Screen.height - t.position.y);
+			Vector2 pozisyon = new Vector2(t.position.x,Screen.height - t.position.y);
 			
 			
 			if(!BasmaIptal){
-				if (t.phase == TouchPhase.Began && SolTaraf.Contains(fonk))
+				if (t.phase == TouchPhase.Began && SolTaraf.Contains(pozisyon))
 				{
 					Basiliyo = true;
 					BirBasti = true;
 				}
 				
-				if (t.phase == TouchPhase.Began && SagTaraf.Contains(fonk))
+				if (t.phase == TouchPhase.Began && SagTaraf.Contains(pozisyon))
 				{
 					Basiliyo = true;
 					ikiBasti = true;
 				}
 			}
-			if(t.phase == TouchPhase.Ended && SagTaraf.Contains(fonk)){
+			if(t.phase == TouchPhase.Ended && SagTaraf.Contains(pozisyon)){
 				Basiliyo = false;
 				ikiBasti= false;
-			}else if (t.phase == TouchPhase.Ended && SolTaraf.Contains(fonk)){
+			}else if (t.phase == TouchPhase.Ended && SolTaraf.Contains(pozisyon)){
 				Basiliyo =false;
 				BirBasti = false;
 			}
@@ -157,7 +157,6 @@ public class Atesleme1 : MonoBehaviour
 				ToplamSaniye -= Saniye3;
 			}
 			if(ToplamSaniye < 0){
-				float sa = ToplamSaniye;
 				ToplamSaniye *= -1;
 					
 				AsilPuan = GercekSaniye.GSaniye;

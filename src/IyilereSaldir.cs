@@ -64,10 +64,9 @@ public class IyilereSaldir : MonoBehaviour
             NavEt = true;
             transform.animation.Play("Yurunme");
             transform.LookAt(Dusman);
-            float num = transform.eulerAngles.y + 11;
-            Vector3 rotation = transform.eulerAngles;
-            rotation.y = num;
-            transform.eulerAngles = rotation;
+            Vector3 donus = transform.eulerAngles;
+            donus.y = transform.eulerAngles.y + 11;
+            transform.eulerAngles = donus;
             NavEt = true;
         }
     }

@@ -268,33 +268,33 @@ public class Kontroll : MonoBehaviour
 		bulletRect = new Rect(760f, 450f, 50f, 50f);
 		byaziRect = new Rect(770f, 425f, 50f, 50f);
 		pauseRect = new Rect(15f, 15f, 100f, 100f);
-		Transform transform = GameObject.Find("First Person Controller").transform.GetChild(0);
+		Transform kamera = GameObject.Find("First Person Controller").transform.GetChild(0);
 		rx = Screen.width / 1024f;
 		ry = Screen.height / 600f;
 		if (Hiz <= minHiz)
 		{
 			Hiz = (int)minHiz;
 		}
-		// Joystick deflection turns the transform: pushing up lowers pitch and pushing right adds
+		// Joystick deflection turns kamera: pushing up lowers pitch and pushing right adds
 		// yaw, at half a degree per frame per unit of sonuc.
-		transform.localEulerAngles = transform.localEulerAngles + new Vector3(0f - sonuc.y / 2f, sonuc.x / 2f);
+		kamera.localEulerAngles = kamera.localEulerAngles + new Vector3(-sonuc.y / 2f, sonuc.x / 2f);
 		// W/S change pitch and A/D change yaw by half a degree per frame, the same way the
 		// joystick does.
 		if (Input.GetKey(KeyCode.W))
 		{
-			transform.localEulerAngles = transform.localEulerAngles + new Vector3(-0.5f, 0f);
+			kamera.localEulerAngles = kamera.localEulerAngles + new Vector3(-0.5f, 0f);
 		}
 		if (Input.GetKey(KeyCode.A))
 		{
-			transform.localEulerAngles = transform.localEulerAngles + new Vector3(0f, -0.5f);
+			kamera.localEulerAngles = kamera.localEulerAngles + new Vector3(0f, -0.5f);
 		}
 		if (Input.GetKey(KeyCode.D))
 		{
-			transform.localEulerAngles = transform.localEulerAngles + new Vector3(0f, 0.5f);
+			kamera.localEulerAngles = kamera.localEulerAngles + new Vector3(0f, 0.5f);
 		}
 		if (Input.GetKey(KeyCode.S))
 		{
-			transform.localEulerAngles = transform.localEulerAngles + new Vector3(0.5f, 0f);
+			kamera.localEulerAngles = kamera.localEulerAngles + new Vector3(0.5f, 0f);
 		}
 		// Space fires like the fire button, keeps to the one-second cooldown and also advances
 		// Etap.
@@ -308,33 +308,33 @@ public class Kontroll : MonoBehaviour
 		// Euler angles read back in the 0 to 360 range. A value just past a limit is pulled back
 		// to that limit: yaw in the 47 to 60 or 300 to 315 bands, pitch in the 290 to 309 or 50 to
 		// 80 bands. For example, a yaw of 52 becomes 47.
-		if (transform.localEulerAngles.y > 47f && transform.localEulerAngles.y < 60f)
+		if (kamera.localEulerAngles.y > 47f && kamera.localEulerAngles.y < 60f)
 		{
 			int sinirY1 = 47;
-			Vector3 localEulerAngles = transform.localEulerAngles;
+			Vector3 localEulerAngles = kamera.localEulerAngles;
 			localEulerAngles.y = sinirY1;
-			transform.localEulerAngles = localEulerAngles;
+			kamera.localEulerAngles = localEulerAngles;
 		}
-		if (transform.localEulerAngles.y < 315f && transform.localEulerAngles.y > 300f)
+		if (kamera.localEulerAngles.y < 315f && kamera.localEulerAngles.y > 300f)
 		{
 			int sinirY2 = 315;
-			Vector3 localEulerAngles2 = transform.localEulerAngles;
-			localEulerAngles2.y = sinirY2;
-			transform.localEulerAngles = localEulerAngles2;
+			Vector3 localEulerAngles = kamera.localEulerAngles;
+			localEulerAngles.y = sinirY2;
+			kamera.localEulerAngles = localEulerAngles;
 		}
-		if (transform.localEulerAngles.x < 309f && transform.localEulerAngles.x > 290f)
+		if (kamera.localEulerAngles.x < 309f && kamera.localEulerAngles.x > 290f)
 		{
 			int sinirX1 = 309;
-			Vector3 localEulerAngles3 = transform.localEulerAngles;
-			localEulerAngles3.x = sinirX1;
-			transform.localEulerAngles = localEulerAngles3;
+			Vector3 localEulerAngles = kamera.localEulerAngles;
+			localEulerAngles.x = sinirX1;
+			kamera.localEulerAngles = localEulerAngles;
 		}
-		if (transform.localEulerAngles.x > 50f && transform.localEulerAngles.x < 80f)
+		if (kamera.localEulerAngles.x > 50f && kamera.localEulerAngles.x < 80f)
 		{
 			int sinirX2 = 50;
-			Vector3 localEulerAngles4 = transform.localEulerAngles;
-			localEulerAngles4.x = sinirX2;
-			transform.localEulerAngles = localEulerAngles4;
+			Vector3 localEulerAngles = kamera.localEulerAngles;
+			localEulerAngles.x = sinirX2;
+			kamera.localEulerAngles = localEulerAngles;
 		}
 		if (!DMenu)
 		{
@@ -466,7 +466,7 @@ public class Kontroll : MonoBehaviour
 		}
 		joystickGorunumRect.x = pozisyon.x - joystickEbatUsage / 2;
 		joystickGorunumRect.y = pozisyon.y - joystickEbatUsage / 2;
-		sonuc = new Vector2((pozisyon.x - merkezNoktasi.x) / hareketAlaniYaricapUsage, (0f - (pozisyon.y - merkezNoktasi.y)) / hareketAlaniYaricapUsage);
+		sonuc = new Vector2((pozisyon.x - merkezNoktasi.x) / hareketAlaniYaricapUsage, -(pozisyon.y - merkezNoktasi.y) / hareketAlaniYaricapUsage);
 	}
 
 	/// <summary>
@@ -491,7 +491,7 @@ public class Kontroll : MonoBehaviour
 	public void Awake()
 	{
 		sWidth = Screen.width;
-		guiRatio = sWidth / 1920f;
+		guiRatio = sWidth / native_width;
 		GUIsF = new Vector3(guiRatio, guiRatio, 1f);
 	}
 

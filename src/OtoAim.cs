@@ -10,15 +10,14 @@ public class OtoAim : MonoBehaviour
 
     public virtual void Update()
     {
-        Vector3 vector = Sises.position - Silah.transform.position;
-        float num = Vector3.Dot(Silah.transform.forward, vector);
-        if (num > 3.658f)
+        Vector3 fark = Sises.position - Silah.transform.position;
+        float ileriMesafe = Vector3.Dot(Silah.transform.forward, fark);
+        if (ileriMesafe > 3.658f)
         {
             transform.LookAt(Sises);
-            float num2 = transform.rotation.y - 0.01f;
-            Quaternion rotation = transform.rotation;
-            rotation.y = num2;
-            transform.rotation = rotation;
+            Quaternion donus = transform.rotation;
+            donus.y -= 0.01f;
+            transform.rotation = donus;
         }
     }
 

@@ -11,15 +11,14 @@ public class OtoAim2 : MonoBehaviour
     public virtual void Update()
     {
         Silah = GameObject.Find("ANamlu").transform;
-        Vector3 vector = transform.position - Silah.transform.position;
-        float num = Vector3.Dot(Silah.transform.forward, vector);
-        if (num > 15.595f)
+        Vector3 fark = transform.position - Silah.transform.position;
+        float ileriMesafe = Vector3.Dot(Silah.transform.forward, fark);
+        if (ileriMesafe > 15.595f)
         {
             Cam.transform.LookAt(transform);
-            float num2 = Cam.transform.rotation.y - 0.01f;
-            Quaternion rotation = Cam.transform.rotation;
-            rotation.y = num2;
-            Cam.transform.rotation = rotation;
+            Quaternion donus = Cam.transform.rotation;
+            donus.y -= 0.01f;
+            Cam.transform.rotation = donus;
         }
     }
 

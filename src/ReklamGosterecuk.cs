@@ -79,7 +79,6 @@ public class ReklamGosterecuk : MonoBehaviour
 		DGoster();
 		saniye = BastakiSaniye;
 		DReklam = false;
-		DReklam = false;
 	}
 
 	public void DGoster()

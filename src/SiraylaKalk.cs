@@ -20,7 +20,7 @@ public class SiraylaKalk : MonoBehaviour
 
     private Transform KaybetMenu;
 
-    private GameObject PlayEr;
+    private GameObject Oyuncu;
 
     public AudioClip Warn;
     
@@ -49,13 +49,13 @@ public class SiraylaKalk : MonoBehaviour
 
     public virtual void SesCikar()
     {
-        PlayEr.audio.PlayOneShot(Warn);
+        Oyuncu.audio.PlayOneShot(Warn);
     }
 
     public virtual void Update()
     {
         LevelZorlugu.GMemi = MaxLevel - Vur;
-        PlayEr = GameObject.Find("First Person Controller");
+        Oyuncu = GameObject.Find("First Person Controller");
         GecMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(0);
         KaybetMenu = GameObject.Find("First Person Controller").transform.GetChild(0).GetChild(1);
         if (Say == true && Say2 == true)

@@ -16,13 +16,13 @@ public class ai : MonoBehaviour
 	}
 	public void OnMouseDrag () 
 	{
-		float wt;
-		wt=Input.mousePosition.x/35/2-2.5f;
-		if( wt> 0)
+		float yon;
+		yon=Input.mousePosition.x/35/2-2.5f;
+		if( yon> 0)
 		{
 			transform.position = new Vector3 (transform.position.x + 0.08f, transform.position.y, transform.position.z);
 		}
-		if( wt< 0)
+		if( yon< 0)
 		{
 			transform.position = new Vector3 (transform.position.x - 0.08f, transform.position.y, transform.position.z);
 			
@@ -40,17 +40,17 @@ public class ai : MonoBehaviour
 	}
 	public void OnMouseUp()
 	{
-		float ki=51.3f;
-		Kontroll.Hiz=(int)(-1*(ki - transform.position.x));
+		float enAz=51.3f;
+		Kontroll.Hiz=(int)(-1*(enAz - transform.position.x));
 		PlayerPrefs.SetFloat("Sens",Kontroll.Hiz);
 		
 		
 	}
 	public void Update () 
 	{
-		float ki=51.3f;
+		float enAz=51.3f;
 		Pos=transform.position.x;
 		PlayerPrefs.SetFloat("Poz",Pos);
-		print(-(ki - transform.position.x));
+		print(-(enAz - transform.position.x));
 	}
 }
