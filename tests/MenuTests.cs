@@ -1,7 +1,7 @@
 public class MenuTests : Sahne
 {
 	[Fact]
-	public void J1_MainMenuButtonsSwitchMenusAndPlayLoadsLevel1()
+	public void MainMenuButtonsSwitchMenusAndPlayLoadsLevel1()
 	{
 		foreach (var m in new[] { "Anamenu", "PlayMenu", "Setting", "Credit", "market", "Load" })
 			Go(m, m == "Anamenu");
@@ -35,7 +35,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J1_BackScriptClosesOneMenuOpensOthersAndResumes()
+	public void BackScriptClosesOneMenuOpensOthersAndResumes()
 	{
 		Add<BackScript>("Back", b => (b.Kapatilacak, b.Acilacak, b.Acilacak2, b.BaskaVarmi) = (T("Setting"), T("Anamenu", false), T("Extra", false), true));
 		Time.timeScale = 0;
@@ -55,7 +55,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J3_LanguageToggleSwitchesAndIsSaved()
+	public void LanguageToggleSwitchesAndIsSaved()
 	{
 		Dil();
 		Run(0.1);
@@ -79,7 +79,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J3_SavedTurkishIsKeptAtStart()
+	public void SavedTurkishIsKeptAtStart()
 	{
 		PlayerPrefs.SetInt("Dilim", 1);
 		Dil();
@@ -89,7 +89,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J2_BonusGameCostsATicketAndOpensInTheFreshMenu()
+	public void BonusGameCostsATicketAndOpensInTheFreshMenu()
 	{
 		PlayerPrefs.SetInt("ticket", 2);
 		Add<AnaMenu>("BG", a => (a.BG, a.BgameGir, a.BgameCik) = (true, T("Gir", false), T("Cik", false)));
@@ -110,7 +110,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J2_NoTicketShowsTheNoticeAndStays()
+	public void NoTicketShowsTheNoticeAndStays()
 	{
 		Add<AnaMenu>("BG", a => (a.BG, a.BgameGir, a.BgameCik) = (true, T("Gir", false), T("Cik", false)));
 		Run(0.1);
@@ -122,7 +122,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J4_SoundToggleMutesAndUnmutes()
+	public void SoundToggleMutesAndUnmutes()
 	{
 		Add<SesHerZaman>("Ses");
 		Add<SesKisma>("Kapat", k => (k.Dolu, k.dolu, k.bos) = (true, T("dolu"), T("bos", false)));
@@ -143,7 +143,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J5_SensitivitySliderMovesWithinItsRangeAndSaves()
+	public void SensitivitySliderMovesWithinItsRangeAndSaves()
 	{
 		var ai = Add<ai>("Slider");
 		Run(0.1);
@@ -167,7 +167,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J6_LinksOpenOnePageForEachFlag()
+	public void LinksOpenOnePageForEachFlag()
 	{
 		Add<SiteAc>("Site", s => s.UG = true);
 		Add<Contact>("Contact", c => (c.benimki, c.face) = (true, true));
@@ -186,7 +186,7 @@ public class MenuTests : Sahne
 	static void Mesaj(string path) => Add<TextMesh>(path + "/a/Mesaj", null).transform.parent.parent.gameObject.SetActive(false);
 
 	[Fact]
-	public void J7_WeaponShopBuysOnlyWithEnoughUgp()
+	public void WeaponShopBuysOnlyWithEnoughUgp()
 	{
 		Mesaj("Messag");
 		foreach (var b in new[] { "s1Use", "s2UseB" })
@@ -246,7 +246,7 @@ public class MenuTests : Sahne
 	WatchAds Ad(string name, Action<WatchAds> flag) => Add<WatchAds>(name, w => { flag(w); (w.Oylesin, w.Messag) = (T("Oylesin", false), T("Messag", false)); });
 
 	[Fact]
-	public void J8_AdRewardsUpToTwoADay()
+	public void AdRewardsUpToTwoADay()
 	{
 		(Ates.Mermi, OylesineAD.RGetir) = (3, false);
 		foreach (var (k, v) in new[] { ("RIH", 2), ("ticket", 1), ("ugm", 0), ("mermi", 3) }) PlayerPrefs.SetInt(k, v);
@@ -279,7 +279,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J8_BulletForUgp()
+	public void BulletForUgp()
 	{
 		Ates.Mermi = 1;
 		foreach (var (k, v) in new[] { ("RIH", 5), ("ugm", 600), ("mermi", 5) }) PlayerPrefs.SetInt(k, v);
@@ -315,7 +315,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J9_FirstRunOnlyStampsTheDate()
+	public void FirstRunOnlyStampsTheDate()
 	{
 		Gunluk();
 		Run(1.5);
@@ -327,7 +327,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J9_NewDayGivesTheDaysRewardFromTheSavedHour()
+	public void NewDayGivesTheDaysRewardFromTheSavedHour()
 	{
 		foreach (var zaman in new[] { 24, 0 })
 		{
@@ -353,7 +353,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J10_AdPanelFlashesWhenAsked()
+	public void AdPanelFlashesWhenAsked()
 	{
 		Add<OylesineAD>("AD", a => a.rObje1 = T("Panel", false));
 		OylesineAD.RGetir = true;
@@ -365,7 +365,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J10_TimedAdRollsAndRestartsItsCountdown()
+	public void TimedAdRollsAndRestartsItsCountdown()
 	{
 		var r = Add<ReklamGosterecuk>("R", g => (g.Solsunmu, g.saniye, g.rObje1) = (true, 0.5f, T("Panel", false)));
 		Add<ReklamGosterecuk>("D", g => g.Diger = true);
@@ -387,7 +387,7 @@ public class MenuTests : Sahne
 	}
 
 	[Fact]
-	public void J11_FrameCapIs30()
+	public void FrameCapIs30()
 	{
 		Add<FPSKit>("FPS");
 		Assert.Equal(30, Application.targetFrameRate);

@@ -8,7 +8,7 @@ public class MiniGameTests : Sahne
 	});
 
 	[Fact]
-	public void J25_ShapeGameMenus()
+	public void ShapeGameMenus()
 	{
 		Btn("Play", m => m.play = true);
 		Btn("Buyuk", m => m.Buyuktur = true);
@@ -53,7 +53,7 @@ public class MiniGameTests : Sahne
 	static readonly string[] Sekil = { "Yatay", "Dik", "Nokta" };
 
 	[Fact]
-	public void J25_RightShapeGoesOnWrongShapeOrTimeLosesAndRestartResumes()
+	public void RightShapeGoesOnWrongShapeOrTimeLosesAndRestartResumes()
 	{
 		(Saniye.saniye, Saniye.Kaybettin, Saniye.Lele) = (2, false, false);
 		Add<Saniye>("Saniye", s => s.kaybet = T("kaybet", false));
@@ -83,7 +83,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J25_MediumShowsTheWordAndTwoTargets()
+	public void MediumShowsTheWordAndTwoTargets()
 	{
 		Sekiller(false);
 		Assert.True(On("Yazi"));
@@ -93,7 +93,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J26_NumberGameRightAnswerGoesOnWrongLoses()
+	public void NumberGameRightAnswerGoesOnWrongLoses()
 	{
 		foreach (var s in new[] { "Sol", "Sol2", "Sag", "Sag2" }) Add<TextMesh>(s);
 		Add<SayilariSec>("Sayilar", s => (s.SolYazi, s.SolYazi2, s.SagYazi, s.SagYazi2) =
@@ -148,7 +148,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J27_LaserRoundWonPastZeroAndLostOnTime()
+	public void LaserRoundWonPastZeroAndLostOnTime()
 	{
 		(Atesleme.TersineDondu, Atesleme.BasmaIptal, Atesleme.Saniye) = (false, false, 0);
 		Lazer(typeof(Atesleme));
@@ -182,7 +182,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J27_TwoPlayersShareTheTarget()
+	public void TwoPlayersShareTheTarget()
 	{
 		(Atesleme1.TersineDondu, Atesleme1.BasmaIptal) = (false, false);
 		Lazer(typeof(Atesleme1));
@@ -203,7 +203,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J27_DoublePointLastsFiveSecondsAndCanComeAgain()
+	public void DoublePointLastsFiveSecondsAndCanComeAgain()
 	{
 		foreach (var atesleme in new[] { typeof(Atesleme), typeof(Atesleme1) })
 		{
@@ -223,7 +223,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J27_LaserMenu()
+	public void LaserMenu()
 	{
 		RestartHerZaman.resDeger = 3;
 		Add<Animation>("Ayar");
@@ -266,7 +266,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J28_SoldiersWalkToTheirEnemyAndAttack()
+	public void SoldiersWalkToTheirEnemyAndAttack()
 	{
 		T("Dusman").position = new Vector3(10, 0, 0);
 		T("Asker1").position = new Vector3(-5, 0, 0);
@@ -290,7 +290,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J28_TriggerNamesTheSpotWhileACharacterIsIn()
+	public void TriggerNamesTheSpotWhileACharacterIsIn()
 	{
 		Add<BoxCollider>("Yer", b => b.isTrigger = true);
 		Add<Dolcak>("Yer");
@@ -307,7 +307,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J29_CarChase()
+	public void CarChase()
 	{
 		NavTakip.YokOlsunmu = true;
 		Add<NavTakip>("Polis1");
@@ -331,7 +331,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J30_DistanceMarkersArePlacedWhereTheMouseRayHits()
+	public void DistanceMarkersArePlacedWhereTheMouseRayHits()
 	{
 		var kamera = Add<Camera>("Kamera");
 		kamera.tag = "MainCamera";
@@ -366,7 +366,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J31_TextureScanKeepsWhereTheColourMatches()
+	public void TextureScanKeepsWhereTheColourMatches()
 	{
 		var k = Add<cubecreator>("Tara", c => (c.Resim, c.renk2) = (new Texture2D(4, 4), Color.red));
 		Host.Frame();
@@ -387,7 +387,7 @@ public class MiniGameTests : Sahne
 	}
 
 	[Fact]
-	public void J32_SmallEffects()
+	public void SmallEffects()
 	{
 		Add<Renderer>("Arka");
 		Add<bgRepeat>("Arka", b => b.scrollSpeed = 0.5f);

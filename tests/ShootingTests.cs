@@ -16,7 +16,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J12_LevelChoiceShowsTheLevelsMap()
+	public void LevelChoiceShowsTheLevelsMap()
 	{
 		foreach (var (ld, shown) in new[] { (0, "SiseMap/0|" + F + 6), (1, "AtisMap/0"), (2, "DartMap/0"), (3, "SiseMap/10|" + F + 7) })
 		{
@@ -47,7 +47,7 @@ public class ShootingTests : Sahne
 	static Vector3 Bakis => Host.Find("First Person Controller/Kamera").transform.localEulerAngles;
 
 	[Fact]
-	public void J13_KeysAndJoystickTurnTheViewWithinTheBands()
+	public void KeysAndJoystickTurnTheViewWithinTheBands()
 	{
 		Kontrol(false);
 		Input.SetKey(KeyCode.W, true);
@@ -86,7 +86,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J13_FireAtMostOncePerSecondAndPause()
+	public void FireAtMostOncePerSecondAndPause()
 	{
 		Kontrol(false);
 		Ates.Atesle = false;
@@ -118,7 +118,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J13_TutorialTipsThenBulletCountAndDifficulty()
+	public void TutorialTipsThenBulletCountAndDifficulty()
 	{
 		var k = Kontrol(true);
 		Add<OylesineText>("Zorluk", o => o.Kontrol = k.transform);
@@ -185,7 +185,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J14_ShotUsesABulletAndBreaksTheBottle()
+	public void ShotUsesABulletAndBreaksTheBottle()
 	{
 		var ates = Silah(3);
 		Hedef("Sise", "Sise", 0);
@@ -206,7 +206,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J14_EachTargetTagHasItsEffect()
+	public void EachTargetTagHasItsEffect()
 	{
 		var ates = Silah(9, true);
 		Hedef("KSise2", "KSise", 0);
@@ -233,7 +233,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J14_DartPointsByTriangle()
+	public void DartPointsByTriangle()
 	{
 		Silah(9);
 		// Triangle i of the board lies at x i .. i+0.8, on the plane z 10.
@@ -253,7 +253,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J14_OutOfBulletsEndsTheLevelASecondLater()
+	public void OutOfBulletsEndsTheLevelASecondLater()
 	{
 		Silah(0);
 		Run(0.9);
@@ -270,7 +270,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J15_DifficultyByBulletsAndTheOptionsMenu()
+	public void DifficultyByBulletsAndTheOptionsMenu()
 	{
 		FPC();
 		PlayerPrefs.SetInt("mermi", 4);
@@ -318,7 +318,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J15_BottleOptionsGoOnceThereIsABulletABottle()
+	public void BottleOptionsGoOnceThereIsABulletABottle()
 	{
 		FPC();
 		PlayerPrefs.SetInt("mermi", 2);
@@ -332,7 +332,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J15_TicketSkipsTheLevel()
+	public void TicketSkipsTheLevel()
 	{
 		PlayerPrefs.SetInt("ticket", 1);
 		AsilDeger.Deger = 3;
@@ -349,7 +349,7 @@ public class ShootingTests : Sahne
 	static void SaniyeYazi() => Add<TextMesh>("SaniyeYazi").gameObject.AddComponent<Renderer>();
 
 	[Fact]
-	public void J16_BottleLevelCountsBottlesAndTime()
+	public void BottleLevelCountsBottlesAndTime()
 	{
 		FPC();
 		SaniyeYazi();
@@ -370,7 +370,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J17_AppleLevelWinsWithNoAppleAndLosesOnTheManOrTime()
+	public void AppleLevelWinsWithNoAppleAndLosesOnTheManOrTime()
 	{
 		FPC();
 		SaniyeYazi();
@@ -406,7 +406,7 @@ public class ShootingTests : Sahne
 	static string Oynayan(int i) => Host.Find("Hedef" + i).animation.playing;
 
 	[Fact]
-	public void J18_TargetsRiseInTurnUntilMaxLevel()
+	public void TargetsRiseInTurnUntilMaxLevel()
 	{
 		SiraylaKalk.Vur = 5;
 		Hedefler(30);
@@ -428,7 +428,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J18_LastSecondsWarnThenTimeOut()
+	public void LastSecondsWarnThenTimeOut()
 	{
 		Hedefler(5.5f);
 		Assert.Equal(Color.white, Host.Find("SaniyeYazi").renderer.material.color);
@@ -452,7 +452,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J19_DartLevelWinsAtTheTargetScoreAndLosesOnTime()
+	public void DartLevelWinsAtTheTargetScoreAndLosesOnTime()
 	{
 		Dart(5);
 		Assert.Equal(new[] { "5", "50", "0" }, new[] { 4, 7, 8 }.Select(i => Text(F + i)));
@@ -485,7 +485,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J20_LevelEndMenuButtons()
+	public void LevelEndMenuButtons()
 	{
 		Bitis(l => l.Siradaki = true);
 		Assert.Equal(0, Time.timeScale);
@@ -543,7 +543,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J21_BulletBoardShowsGMemiSlotsAndTheScore()
+	public void BulletBoardShowsGMemiSlotsAndTheScore()
 	{
 		for (int i = 0; i < 24; i++) Go("Tahta/" + i, false);
 		for (int i = 12; i < 24; i++) Add<TextMesh>("Tahta/" + i);
@@ -562,7 +562,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J22_BoardPairsGiveOneTickAndOneErrorThenPayBullets()
+	public void BoardPairsGiveOneTickAndOneErrorThenPayBullets()
 	{
 		FPC();
 		Add<TextMesh>(F + "8/0");
@@ -591,7 +591,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J22_ResetAndTheTicketTutorial()
+	public void ResetAndTheTicketTutorial()
 	{
 		FPC();
 		Add<TextMesh>(F + "8/0");
@@ -621,7 +621,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J23_AimFollowsTargetsAheadAndTheWeaponSways()
+	public void AimFollowsTargetsAheadAndTheWeaponSways()
 	{
 		Go("Silah");
 		T("Sise").position = new Vector3(3, 0, 10);
@@ -644,7 +644,7 @@ public class ShootingTests : Sahne
 	}
 
 	[Fact]
-	public void J24_WinShowsTheMenu()
+	public void WinShowsTheMenu()
 	{
 		Add<Kazandin>("Kazan", k => (k.Yazi, k.Menu, k.OAlani, k.OAlani2) = (T("Yazi", false), T("Menu", false), T("OAlani"), T("OAlani2")));
 		Kazandin.Kazan = true;
